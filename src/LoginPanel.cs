@@ -205,9 +205,9 @@ namespace MsAccessToMySQL
             }
             catch (Exception ex)
             {
-                // This compares the exact MySql.Data message text. If that wording differs, the
-                // error falls through to the plain message box instead of opening Mysql_Switch.
-                if (ex.Message == "Connector/Net no longer supports server versions prior to 5.0")
+                // This compares the exact MySql.Data message text (MySql.Data 8.0.31 words it
+                // "Connector/NET"); any other error shows the plain message box.
+                if (ex.Message == "Connector/NET no longer supports server versions prior to 5.0")
                 {
                     Mysql_Switch obj = new Mysql_Switch();
                     obj.ShowDialog();

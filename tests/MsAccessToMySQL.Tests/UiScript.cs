@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MsAccessToMySQL.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: the program runs on a thread of its own,
+    /// where a timer takes the steps in order, each once its window or message box is open.
+    /// The windows are left open when the script ends, as the program has no way out but its exit.
+    /// </summary>
+    public sealed class UiScript
+    {
+        private readonly List<Tuple<Func<bool>, Action>> steps = new List<Tuple<Func<bool>, Action>>();
+        public readonly List<string> Messages = new List<string>();
+        private Form current;
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static IEnumerable<Form> Open()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && f.DialogResult == DialogResult.None).ToList();
+        }
+
+        /// <summary>Once a window of type T is open (and ready), acts on it.</summary>
+        public UiScript On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
+        {
+            steps.Add(Tuple.Create<Func<bool>, Action>(
+                () => (current = Open().OfType<T>().LastOrDefault(f => ready == null || ready(f))) != null,
+                () => act((T)current)));
+            return this;
+        }
+
+        /// <summary>Once a message box holding the text is open, answers it.</summary>
+        public UiScript Message(string text, DialogResult answer = DialogResult.OK)
+        {
+            steps.Add(Tuple.Create<Func<bool>, Action>(
+                () => (current = Open().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && Get<string>(f, "msgbox_text").Contains(text))) != null,
+                () => current.DialogResult = answer));
+            return this;
+        }
+
+        public UiScript Then(Action act)
+        {
+            steps.Add(Tuple.Create<Func<bool>, Action>(() => true, act));
+            return this;
+        }
+
+        public static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>Starts the program's login window as Program.Main does, and takes the steps.</summary>
+        public void Run(int seconds = 90)
+        {
+            ManualResetEvent done = new ManualResetEvent(false);
+            Exception error = null;
+            int next = 0;
+            Thread thread = new Thread(() =>
+            {
+                Control invoker = new Control();
+                invoker.CreateControl();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Open().Where(f => f.GetType().Name == "MessageBoxForm"))
+                    {
+                        string text = Get<string>(box, "msgbox_text");
+                        if (!Messages.Contains(text))
+                        {
+                            Messages.Add(text);
+                        }
+                    }
+                    if (next >= steps.Count || !steps[next].Item1())
+                    {
+                        return;
+                    }
+                    Action act = steps[next++].Item2;
+                    bool last = next == steps.Count;
+                    // Acted on from the message loop, not in the tick: Mono holds a timer's ticks
+                    // while one runs, and an act may open a modal window.
+                    invoker.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try
+                        {
+                            act();
+                        }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                            last = true;
+                        }
+                        if (last)
+                        {
+                            timer.Stop();
+                            done.Set();
+                        }
+                    }));
+                };
+                timer.Start();
+                Application.Run(new LoginPanel());
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            bool finished = done.WaitOne(seconds * 1000);
+            if (error != null)
+            {
+                throw new Exception("a step failed; messages: " + string.Join(" | ", Messages), error);
+            }
+            Assert.True(finished, "stopped before step " + (next + 1) + " of " + steps.Count + "; messages: " + string.Join(" | ", Messages));
+        }
+    }
+}
