@@ -29,7 +29,7 @@ namespace MsAccessToMySQL.Tests
                     Click(login, "btnnext");
                 }).Message(messages[i]);
             }
-            ui.On<LoginPanel>(login => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Conversion_Rule));
+            ui.On<LoginPanel>(login => Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Conversion_Rule && !f.InvokeRequired));
             ui.Run();
             Assert.Equal(4, ui.Messages.Count);
         }
@@ -58,21 +58,11 @@ namespace MsAccessToMySQL.Tests
             File.WriteAllText(file, "");
             new UiScript()
                 .On<LoginPanel>(login => Click(login, "btn_browse"))
-                .On<Form>(dialog =>
-                {
-                    Control[] all = AllControls(dialog);
-                    all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-                }, dialog => dialog.GetType().Name == "DialogForm")
+                .Browse(file)
                 .On<LoginPanel>(login => Assert.Equal(file, Get<TextBox>(login, "txt_filepath").Text), login => Get<TextBox>(login, "txt_filepath").Text != "")
                 .Run();
             Assert.Equal(".mdb", connection_check.MsAccesss_database_name_extension);
             Assert.Equal("Orders", connection_check.MsAccesss_database_name);
-        }
-
-        private static Control[] AllControls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
         }
 
         [Fact]
@@ -92,7 +82,7 @@ namespace MsAccessToMySQL.Tests
         [Fact]
         public void Help_manual_stands_beside_the_built_program_and_holds_the_page()
         {
-            string chm = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "help-manual.chm");
+            string chm = Path.Combine(Path.GetDirectoryName(typeof(LoginPanel).Assembly.Location), "help-manual.chm");
             string content = Encoding.ASCII.GetString(File.ReadAllBytes(chm));
             Assert.StartsWith("ITSF", content);
             Assert.Contains("/help-manual.html", content);
@@ -105,7 +95,7 @@ namespace MsAccessToMySQL.Tests
         [Fact]
         public void Exit_asks_and_Yes_shows_the_demo_limits_then_ends_the_program()
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            string folder = Path.GetDirectoryName(typeof(LoginPanel).Assembly.Location);
             ProcessStartInfo start = new ProcessStartInfo("mono", "MsAccessToMySQL.exe") { WorkingDirectory = folder, UseShellExecute = false };
             string[] before = Xdotool("search --name ELTETIX", true).Split('\n');
             using (Process program = Process.Start(start))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -13,7 +14,6 @@ namespace MsAccessToMySQL.Tests
     /// <summary>
     /// Drives the program's windows as a user would: the program runs on a thread of its own,
     /// where a timer takes the steps in order, each once its window or message box is open.
-    /// The windows are left open when the script ends, as the program has no way out but its exit.
     /// </summary>
     public sealed class UiScript
     {
@@ -55,6 +55,22 @@ namespace MsAccessToMySQL.Tests
             return this;
         }
 
+        /// <summary>Once the file dialog is open, picks the file in it.</summary>
+        public UiScript Browse(string file)
+        {
+            return On<Form>(dialog =>
+            {
+                Control[] all = AllControls(dialog);
+                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            }, dialog => dialog.GetType().Name == "DialogForm");
+        }
+
+        private static Control[] AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+        }
+
         public static void Click(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();
@@ -66,10 +82,13 @@ namespace MsAccessToMySQL.Tests
             ManualResetEvent done = new ManualResetEvent(false);
             Exception error = null;
             int next = 0;
+            Control invoker = null;
+            ManualResetEvent started = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
-                Control invoker = new Control();
+                invoker = new Control();
                 invoker.CreateControl();
+                started.Set();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
@@ -113,7 +132,25 @@ namespace MsAccessToMySQL.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            started.WaitOne();
             bool finished = done.WaitOne(seconds * 1000);
+            // The windows are closed without their exit question, so that one program runs at a time.
+            invoker.Invoke((MethodInvoker)(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).Reverse().ToList())
+                {
+                    EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    events[typeof(Form).GetField("FormClosingEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)] = null;
+                    form.Close();
+                }
+                Application.ExitThread();
+            }));
+            if (!thread.Join(3000))
+            {
+                // Mono's outer loop may miss the quit that an inner loop took.
+                thread.Abort();
+            }
+            Assert.True(thread.Join(30000), "the windows did not close");
             if (error != null)
             {
                 throw new Exception("a step failed; messages: " + string.Join(" | ", Messages), error);
