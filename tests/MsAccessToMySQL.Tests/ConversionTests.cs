@@ -98,15 +98,44 @@ namespace MsAccessToMySQL.Tests
             }).Run();
         }
 
-        [Fact]
-        public void Full_conversion_copies_columns_and_rows()
+        /// <summary>
+        /// Monitor.mdb has no keys: for the conversion given, mdb-schema adds the lines that it prints
+        /// for a file with a primary key, an index, a unique index and a relationship.
+        /// </summary>
+        private static void WithKeys(Action conversion)
         {
-            Convert(ToConversion(Monitor()), "conv_full", "first 10 rows").Run();
+            string folder = Path.Combine(Path.GetTempPath(), "mdb-schema-keys");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "mdb-schema"), "#!/bin/sh\n/usr/bin/mdb-schema \"$@\" || exit $?\ncase \"$*\" in *--indexes*) cat <<'EOF'\n"
+                + "ALTER TABLE `Monitor_Authenticate` ADD PRIMARY KEY (`ID`);\n"
+                + "ALTER TABLE `Monitor_Authenticate` ADD INDEX `LineNumber` (`LineNumber`);\n"
+                + "ALTER TABLE `Monitor_Authenticate` ADD UNIQUE INDEX `EMail_Address` (`EMail_Address`);\n"
+                + "ALTER TABLE `Monitor_Authenticate` ADD CONSTRAINT `Monitor_self_fk` FOREIGN KEY (`ID`) REFERENCES `Monitor_Authenticate`(`ID`) ON UPDATE CASCADE;\n"
+                + "EOF\n;; esac\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + folder + "/mdb-schema").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                conversion();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
+        public void Full_conversion_copies_columns_keys_and_rows()
+        {
+            WithKeys(() => Convert(ToConversion(Monitor()), "conv_full", "first 10 rows").Run());
             Assert.Equal("varchar(50)", Query("SELECT COLUMN_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full' AND COLUMN_NAME='EMail_Address'"));
             Assert.Equal("NO", Query("SELECT IS_NULLABLE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full' AND COLUMN_NAME='Graph_Day'"));
             Assert.Equal(12L, Query("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full'"));
             Assert.Equal("nobody@sunnyline.co.za", Query("SELECT EMail_Address FROM conv_full.monitor_authenticate"));
             Assert.Equal(new DateTime(2000, 6, 17, 20, 36, 24), Query("SELECT LastVisit FROM conv_full.monitor_authenticate"));
+            Assert.Equal("EMail_Address:0,LineNumber:1,PRIMARY:0", Query("SELECT GROUP_CONCAT(INDEX_NAME, ':', NON_UNIQUE ORDER BY INDEX_NAME) FROM information_schema.STATISTICS WHERE TABLE_SCHEMA='conv_full'"));
+            Assert.Equal("Monitor_self_fk", Query("SELECT CONSTRAINT_NAME FROM information_schema.REFERENTIAL_CONSTRAINTS WHERE CONSTRAINT_SCHEMA='conv_full'"));
         }
 
         [Fact]
@@ -120,7 +149,7 @@ namespace MsAccessToMySQL.Tests
         [Fact]
         public void Skip_indexes_makes_tables_and_rows_without_keys()
         {
-            Convert(ToConversion(Monitor(), skipIndexes: true), "conv_skip", "first 10 rows").Run();
+            WithKeys(() => Convert(ToConversion(Monitor(), skipIndexes: true), "conv_skip", "first 10 rows").Run());
             Assert.Equal(1L, Query("SELECT COUNT(*) FROM conv_skip.monitor_authenticate"));
             Assert.Equal(0L, Query("SELECT COUNT(*) FROM information_schema.STATISTICS WHERE TABLE_SCHEMA='conv_skip'"));
         }
