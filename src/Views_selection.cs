@@ -91,7 +91,7 @@ namespace MsAccessToMySQL
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Views_selection";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Select Views";
             this.ResumeLayout(false);
         }
