@@ -107,12 +107,14 @@ namespace MsAccessToMySQL.Tests
                     {
                         login = Xdotool("search --sync --onlyvisible --name ELTETIX").Split('\n').Last();
                     }
-                    Xdotool("mousemove --window " + login + " 811 593 click 1");
-                    Xdotool("mousemove --window " + Window("^Message$") + " 277 70 click 1");
+                    // Exit's centre in the designer's 854 x 576 login window; a message box's buttons
+                    // stand centred at its foot.
+                    ClickAt(login, 696 / 854.0, 551 / 576.0, 0, 0);
+                    ClickAt(Window("^Message$"), 0.5, 1, 50, -22);
                     Assert.False(program.WaitForExit(2000));
-                    Xdotool("mousemove --window " + login + " 811 593 click 1");
-                    Xdotool("mousemove --window " + Window("^Message$") + " 182 70 click 1");
-                    Xdotool("mousemove --window " + Window("^Demo Limitation$") + " 353 125 click 1");
+                    ClickAt(login, 696 / 854.0, 551 / 576.0, 0, 0);
+                    ClickAt(Window("^Message$"), 0.5, 1, -45, -22);
+                    ClickAt(Window("^Demo Limitation$"), 353 / 420.0, 125 / 155.0, 0, 0);
                     Assert.True(program.WaitForExit(10000));
                 }
                 finally
@@ -123,6 +125,15 @@ namespace MsAccessToMySQL.Tests
                     }
                 }
             }
+        }
+
+        /// <summary>Clicks at a share of the window's size, moved by some pixels.</summary>
+        private static void ClickAt(string window, double x, double y, int dx, int dy)
+        {
+            string[] size = Xdotool("getwindowgeometry --shell " + window).Split('\n');
+            int width = int.Parse(size.First(l => l.StartsWith("WIDTH=")).Substring(6));
+            int height = int.Parse(size.First(l => l.StartsWith("HEIGHT=")).Substring(7));
+            Xdotool("mousemove --window " + window + " " + (int)(width * x + dx) + " " + (int)(height * y + dy) + " click 1");
         }
 
         private static string Window(string name)
