@@ -144,8 +144,10 @@ namespace MsAccessToMySQL
                 mycon.Open();
                 mycon.Close();
 
-                string filepath_ = txt_filepath.Text;
-                string access_db_pass = txt_msaccess_pass.Text;
+                // Single quotes in the file path and the password are doubled too: each Access
+                // connection string wraps them in single quotes.
+                string filepath_ = txt_filepath.Text.Replace("'", "''");
+                string access_db_pass = txt_msaccess_pass.Text.Replace("'", "''");
                 string OdbcConnectionString = "";
                 
 

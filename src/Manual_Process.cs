@@ -500,11 +500,12 @@ namespace MsAccessToMySQL
         }
         public void Database_Drop_create()
         {
+            MySqlConnection con = null;
             try
             {
                 string dbname = destdb_name.Text.TrimEnd();
                 string ConnectionString = "server='" + Mysql_servername.Text.Replace("'", "''") + "';userid='" + Mysql_username.Text.Replace("'", "''") + "';password='" + Mysql_Password.Text.Replace("'", "''") + "';Port='" + connection_check.mysqlport + "';Connection LifeTime=0;";
-                MySqlConnection con = new MySqlConnection(ConnectionString);
+                con = new MySqlConnection(ConnectionString);
                 con.Open();
                 MySqlCommand cmd = new MySqlCommand("Drop database `" + dbname + "`", con);
                 cmd.CommandTimeout = 120000;
@@ -516,6 +517,10 @@ namespace MsAccessToMySQL
             }
             catch
             {
+                if (con != null)
+                {
+                    con.Close();
+                }
                 connection_check.plz_wait_properties = 1;
                 db_lock_exist = 1;
             }
@@ -524,8 +529,7 @@ namespace MsAccessToMySQL
         {
             try
             {
-                Thread createdb = new Thread(Database_Drop_create);
-                createdb.Start();
+                BeginInvoke(new MethodInvoker(Database_Drop_create));
                 pls_wait();
                 string ConnectionString = "server='" + Mysql_servername.Text.Replace("'", "''") + "';userid='" + Mysql_username.Text.Replace("'", "''") + "';password='" + Mysql_Password.Text.Replace("'", "''") + "';Port='" + connection_check.mysqlport + "';Connection LifeTime=0;";
                 MySqlConnection con = new MySqlConnection(ConnectionString);
@@ -538,6 +542,7 @@ namespace MsAccessToMySQL
             }
             catch
             {
+                db_lock_exist = 1;
             }
         }
         public void pls_wait()
@@ -664,7 +669,7 @@ namespace MsAccessToMySQL
                         {
                             try
                             {
-                                row[dcNew] = ByteArrayToHexString((byte[])row[dcCol]).Remove(15);
+                                row[dcNew] = ByteArrayToHexString((byte[])row[dcCol]);
                             }
                             catch
                             {
@@ -711,7 +716,7 @@ namespace MsAccessToMySQL
 
                             try
                             {
-                                row[dcNew] = ByteArrayToHexString((byte[])row[dcCol]).Remove(15);
+                                row[dcNew] = ByteArrayToHexString((byte[])row[dcCol]);
                             }
                             catch
                             {
@@ -789,6 +794,7 @@ namespace MsAccessToMySQL
                     count_rows = hold;
                     hold = 0;
                 }
+                reader_reader2.Close();
                 conn.Close();
                 current_table_name = "";
                 connection_check.plz_wait_properties = 1;
@@ -803,9 +809,8 @@ namespace MsAccessToMySQL
         public void Total_record()
         {
             Application.DoEvents();
-            Thread createdb = new Thread(Total_rows);
             CheckForIllegalCrossThreadCalls = false;
-            createdb.Start();
+            BeginInvoke(new MethodInvoker(Total_rows));
             pls_wait();
         }
         public void defination_only()
@@ -1089,6 +1094,8 @@ namespace MsAccessToMySQL
                                 try
                                 {
                                     string index = "";
+                                    string index_name = "";
+                                    string index_columns = "";
                                     string[] restrict_Indexes = { null, null, null, null, tablesname_Defination[i_Defination] };
                                     ArrayList idxValues = new ArrayList();
                                     DataTable schema_index = Connection_tb_Property.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, restrict_Indexes);
@@ -1106,13 +1113,24 @@ namespace MsAccessToMySQL
                                         }
                                         else
                                         {
-                                            if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                            if (idxValues[1].ToString() == index_name)
                                             {
-                                                index = "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                // A further column of the index in the row before: that index is made again with all its columns.
+                                                index_columns += "`, `" + idxValues[4].ToString().TrimEnd();
+                                                index = "DROP INDEX `" + idxValues[1] + "` ON `" + idxValues[0].ToString().TrimEnd() + "`; ";
                                             }
                                             else
                                             {
-                                                index = "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                index_name = idxValues[1].ToString();
+                                                index_columns = idxValues[4].ToString().TrimEnd();
+                                            }
+                                            if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                            {
+                                                index += "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
+                                            }
+                                            else
+                                            {
+                                                index += "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
                                             }
                                             cmd_destination.Connection = conn__defination_view;
                                             cmd_destination.CommandText = index;
@@ -1211,7 +1229,7 @@ namespace MsAccessToMySQL
                             ForeginKeys_relation_defination_view_table.Add(row.ItemArray.GetValue(8));
                             ForeginKeys_relation_defination_view_table.Add(row.ItemArray.GetValue(9));
                             ForeginKeys_relation_defination_view_table.Add(row.ItemArray.GetValue(16));
-                            Relationship_defination_view_table = "Alter table `" + ForeginKeys_relation_defination_view_table[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation_defination_view_table[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation_defination_view_table[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation_defination_view_table[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation_defination_view_table[1].ToString().TrimEnd() + "`) ON DELETE CASCADE ON UPDATE CASCADE;";
+                            Relationship_defination_view_table = "Alter table `" + ForeginKeys_relation_defination_view_table[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation_defination_view_table[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation_defination_view_table[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation_defination_view_table[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation_defination_view_table[1].ToString().TrimEnd() + "`) ON DELETE " + row.ItemArray.GetValue(14) + " ON UPDATE " + row.ItemArray.GetValue(13) + ";";
                             try
                             {
                                 conn_destination_defination_view_table.Connection = conn__defination_view;
@@ -1264,6 +1282,7 @@ namespace MsAccessToMySQL
             }
             catch (MySql.Data.MySqlClient.MySqlException se)
             {
+                msg = se.Message;
                 if (se.Number == 1042 || se.Number == 0 || se.Number == 1149 || se.Number == 1146)
                 {
                     Receiver_lost_connection = "1042";
@@ -1281,8 +1300,9 @@ namespace MsAccessToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
             }
-            catch
+            catch (Exception ex)
             {
+                msg = ex.Message;
                 Application.UseWaitCursor = false;
                 Defination_counter = 0;
                 progressBar1.Hide();
@@ -1570,6 +1590,8 @@ namespace MsAccessToMySQL
                                 try
                                 {
                                     string index = "";
+                                    string index_name = "";
+                                    string index_columns = "";
                                     string[] restrict_Indexes = { null, null, null, null, tablesname_defination__view_table[i_skip_index] };
                                     ArrayList idxValues = new ArrayList();
                                     DataTable schema_index = Connection_tb_Property__defination_view.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, restrict_Indexes);
@@ -1587,13 +1609,24 @@ namespace MsAccessToMySQL
                                         }
                                         else
                                         {
-                                            if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                            if (idxValues[1].ToString() == index_name)
                                             {
-                                                index = "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                // A further column of the index in the row before: that index is made again with all its columns.
+                                                index_columns += "`, `" + idxValues[4].ToString().TrimEnd();
+                                                index = "DROP INDEX `" + idxValues[1] + "` ON `" + idxValues[0].ToString().TrimEnd() + "`; ";
                                             }
                                             else
                                             {
-                                                index = "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                index_name = idxValues[1].ToString();
+                                                index_columns = idxValues[4].ToString().TrimEnd();
+                                            }
+                                            if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                            {
+                                                index += "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
+                                            }
+                                            else
+                                            {
+                                                index += "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
                                             }
                                             cmd_destination.Connection = conn__defination_view;
                                             cmd_destination.CommandText = index;
@@ -1662,6 +1695,7 @@ namespace MsAccessToMySQL
                                         count_rows = holdvalue_skip_index;
                                         holdvalue_skip_index = 0;
                                     }
+                                    reader_reader_skip_index.Close();
                                 }
                                 catch
                                 {
@@ -1987,6 +2021,7 @@ namespace MsAccessToMySQL
                                         break;
                                     }
                                 }
+                                reader_data_skip_index.Close();
                             }
                             label4.Text = "";
                         }
@@ -2053,7 +2088,7 @@ namespace MsAccessToMySQL
                             ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(8));
                             ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(9));
                             ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(16));
-                            Relationship_skip_index = "Alter table `" + ForeginKeys_relation_view_table[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation_view_table[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation_view_table[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation_view_table[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation_view_table[1].ToString().TrimEnd() + "`) ON DELETE CASCADE ON UPDATE CASCADE;";
+                            Relationship_skip_index = "Alter table `" + ForeginKeys_relation_view_table[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation_view_table[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation_view_table[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation_view_table[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation_view_table[1].ToString().TrimEnd() + "`) ON DELETE " + row.ItemArray.GetValue(14) + " ON UPDATE " + row.ItemArray.GetValue(13) + ";";
                             try
                             {
                                 conn_destination_skip_index.Connection = conn__defination_view;
@@ -2107,6 +2142,7 @@ namespace MsAccessToMySQL
             }
             catch (MySql.Data.MySqlClient.MySqlException se)
             {
+                msg = se.Message;
                 if (se.Number == 1042 || se.Number == 0 || se.Number == 1149 || se.Number == 1146)
                 {
                     Receiver_lost_connection = "1042";
@@ -2124,8 +2160,9 @@ namespace MsAccessToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
             }
-            catch
+            catch (Exception ex)
             {
+                msg = ex.Message;
                 Application.UseWaitCursor = false;
                 Skip_Cons_counter = 0;
                 progressBar1.Hide();
@@ -2424,6 +2461,8 @@ namespace MsAccessToMySQL
                                     try
                                     {
                                         string index = "";
+                                        string index_name = "";
+                                        string index_columns = "";
                                         string[] restrict_Indexes = { null, null, null, null, tablesname[i] };
                                         ArrayList idxValues = new ArrayList();
                                         DataTable schema_index = Connection_tb_Property.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, restrict_Indexes);
@@ -2441,13 +2480,24 @@ namespace MsAccessToMySQL
                                             }
                                             else
                                             {
-                                                if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                                if (idxValues[1].ToString() == index_name)
                                                 {
-                                                    index = "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                    // A further column of the index in the row before: that index is made again with all its columns.
+                                                    index_columns += "`, `" + idxValues[4].ToString().TrimEnd();
+                                                    index = "DROP INDEX `" + idxValues[1] + "` ON `" + idxValues[0].ToString().TrimEnd() + "`; ";
                                                 }
                                                 else
                                                 {
-                                                    index = "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + idxValues[4].ToString().TrimEnd() + "`);";
+                                                    index_name = idxValues[1].ToString();
+                                                    index_columns = idxValues[4].ToString().TrimEnd();
+                                                }
+                                                if (idxValues[2].ToString().ToLower().Contains("false") && idxValues[3].ToString().ToLower().Contains("true"))
+                                                {
+                                                    index += "CREATE  unique INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
+                                                }
+                                                else
+                                                {
+                                                    index += "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
                                                 }
                                                 cmd_destination.Connection = conn;
                                                 cmd_destination.CommandText = index;
@@ -2516,6 +2566,7 @@ namespace MsAccessToMySQL
                                             count_rows = holdvalue;
                                             holdvalue = 0;
                                         }
+                                        reader_reader.Close();
                                     }
                                     catch
                                     {
@@ -2839,6 +2890,7 @@ namespace MsAccessToMySQL
                                             break;
                                         }
                                     }
+                                    reader_data.Close();
                                 }
                                 label4.Text = "";
                             }
@@ -2906,7 +2958,7 @@ namespace MsAccessToMySQL
                                 ForeginKeys_relation.Add(row.ItemArray.GetValue(8));
                                 ForeginKeys_relation.Add(row.ItemArray.GetValue(9));
                                 ForeginKeys_relation.Add(row.ItemArray.GetValue(16));
-                                Relationship = "Alter table `" + ForeginKeys_relation[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation[1].ToString().TrimEnd() + "`) ON DELETE CASCADE ON UPDATE CASCADE;";
+                                Relationship = "Alter table `" + ForeginKeys_relation[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation[1].ToString().TrimEnd() + "`) ON DELETE " + row.ItemArray.GetValue(14) + " ON UPDATE " + row.ItemArray.GetValue(13) + ";";
                                 try
                                 {
                                     connection_destination.Connection = conn;
@@ -2960,6 +3012,7 @@ namespace MsAccessToMySQL
                 }
                 catch (MySql.Data.MySqlClient.MySqlException se)
                 {
+                    msg = se.Message;
                     if (se.Number == 1042 || se.Number == 0 || se.Number == 1149 || se.Number == 1146)
                     {
                         Receiver_lost_connection = "1042";
@@ -2977,8 +3030,9 @@ namespace MsAccessToMySQL
                     Table_Count.Text = "";
                     label4.Text = "";
                 }
-                catch
+                catch (Exception ex)
                 {
+                    msg = ex.Message;
                     Application.UseWaitCursor = false;
                     Skip_Cons_counter = 0;
                     progressBar1.Hide();
@@ -3012,7 +3066,11 @@ namespace MsAccessToMySQL
                 MessageBox.Show("Database Connection with destination technology has been interrupted or closed. Please check your connection details and try again.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Receiver_lost_connection = string.Empty;
             }
-            else
+            else if (!string.IsNullOrEmpty(msg))
+            {
+                MessageBox.Show(msg, "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (stop == 0)
             {
                 MessageBox.Show("MS Access to MySQL Conversion completed Successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -3068,7 +3126,9 @@ namespace MsAccessToMySQL
         }
         private void destdb_name_TextChanged(object sender, EventArgs e)
         {
+            int caret = destdb_name.SelectionStart;
             destdb_name.Text = destdb_name.Text.ToLower();
+            destdb_name.SelectionStart = caret;
         }
         private void button1_Click(object sender, EventArgs e)
         {
@@ -3237,9 +3297,8 @@ namespace MsAccessToMySQL
         }
         private void Manual_Process_Shown(object sender, EventArgs e)
         {
-            Thread createdb = new Thread(show_tables);
             CheckForIllegalCrossThreadCalls = false;
-            createdb.Start();
+            BeginInvoke(new MethodInvoker(show_tables));
             response_wait();
         }
     }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace MsAccessToMySQL
 {
     /// <summary>
-    /// Shown while a thread of Manual_Process works; closes once that thread sets
+    /// Shown while Manual_Process works from its message loop; closes once that work sets
     /// connection_check.plz_wait_properties to 1, and sets it back to 0.
     /// </summary>
     public partial class Please_Wait : Form

@@ -49,8 +49,9 @@ namespace System.Data.OleDb
         {
             get
             {
-                Match source = Regex.Match(ConnectionString ?? "", @"Data Source\s*=\s*'?([^';]*)", RegexOptions.IgnoreCase);
-                return source.Groups[1].Value.Trim();
+                // A quoted value writes a quote in it twice.
+                Match source = Regex.Match(ConnectionString ?? "", @"Data Source\s*=\s*(?:'((?:[^']|'')*)'|([^;]*))", RegexOptions.IgnoreCase);
+                return (source.Groups[1].Success ? source.Groups[1].Value.Replace("''", "'") : source.Groups[2].Value).Trim();
             }
         }
 
@@ -87,7 +88,7 @@ namespace System.Data.OleDb
             DataTable result = NewTable(indexes ? IndexColumns : ForeignKeyColumns);
             foreach (string[] key in Keys(table as string))
             {
-                // key: table, kind (PRIMARY, INDEX, UNIQUE, FOREIGN), name, columns, referenced table, referenced columns
+                // key: table, kind (PRIMARY, INDEX, UNIQUE, FOREIGN), name, columns, referenced table, referenced columns, rules
                 string[] columns = SplitNames(key[3]);
                 for (int i = 0; i < columns.Length; i++)
                 {
@@ -108,6 +109,8 @@ namespace System.Data.OleDb
                         row["FK_TABLE_NAME"] = key[0];
                         row["FK_COLUMN_NAME"] = columns[i];
                         row["ORDINAL"] = i + 1;
+                        row["UPDATE_RULE"] = key[6].Contains("ON UPDATE CASCADE") ? "CASCADE" : "NO ACTION";
+                        row["DELETE_RULE"] = key[6].Contains("ON DELETE CASCADE") ? "CASCADE" : "NO ACTION";
                         row["FK_NAME"] = key[2];
                     }
                     else
@@ -126,7 +129,7 @@ namespace System.Data.OleDb
         internal List<string[]> Keys(string table)
         {
             List<string[]> keys = new List<string[]>();
-            Regex line = new Regex(@"^ALTER TABLE `(.+?)` ADD (?:(PRIMARY) KEY|(INDEX)|(UNIQUE) INDEX|CONSTRAINT `(.+?)` (FOREIGN) KEY) ?(?:`(.+?)` )?\((.+?)\)(?: REFERENCES `(.+?)`\((.+?)\))?");
+            Regex line = new Regex(@"^ALTER TABLE `(.+?)` ADD (?:(PRIMARY) KEY|(INDEX)|(UNIQUE) INDEX|CONSTRAINT `(.+?)` (FOREIGN) KEY) ?(?:`(.+?)` )?\((.+?)\)(?: REFERENCES `(.+?)`\((.+?)\))?(.*)");
             foreach (string text in Run("mdb-schema", "--indexes", "--relations", FilePath, "mysql").Split('\n'))
             {
                 Match m = line.Match(text.Trim());
@@ -134,7 +137,7 @@ namespace System.Data.OleDb
                 {
                     string kind = m.Groups[2].Value + m.Groups[3].Value + m.Groups[4].Value + m.Groups[6].Value;
                     string name = kind == "PRIMARY" ? "PrimaryKey" : m.Groups[5].Value + m.Groups[7].Value;
-                    keys.Add(new[] { m.Groups[1].Value, kind, name, m.Groups[8].Value, m.Groups[9].Value, m.Groups[10].Value });
+                    keys.Add(new[] { m.Groups[1].Value, kind, name, m.Groups[8].Value, m.Groups[9].Value, m.Groups[10].Value, m.Groups[11].Value });
                 }
             }
             return keys;
@@ -391,6 +394,10 @@ namespace System.Data.OleDb
         public object GetValue(int ordinal)
         {
             return rows[current][ordinal];
+        }
+
+        public void Close()
+        {
         }
     }
 

@@ -99,20 +99,22 @@ namespace MsAccessToMySQL.Tests
         }
 
         /// <summary>
-        /// Monitor.mdb has no keys: for the conversion given, mdb-schema adds the lines that it prints
-        /// for a file with a primary key, an index, a unique index and a relationship.
+        /// Monitor.mdb has no keys and no binary column: for the conversion given, mdb-schema adds the
+        /// lines that it prints for a file with a primary key, an index, a two-column unique index and a
+        /// relationship, and an OLE column first, which mdb-export fills with 9 bytes after a pause.
         /// </summary>
-        private static void WithKeys(Action conversion)
+        private static void WithKeys(Action conversion, int pause = 0)
         {
             string folder = Path.Combine(Path.GetTempPath(), "mdb-schema-keys");
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "mdb-schema"), "#!/bin/sh\n/usr/bin/mdb-schema \"$@\" || exit $?\ncase \"$*\" in *--indexes*) cat <<'EOF'\n"
+            File.WriteAllText(Path.Combine(folder, "mdb-schema"), "#!/bin/sh\nout=$(/usr/bin/mdb-schema \"$@\") || exit $?\ncase \"$*\" in *--indexes*) printf '%s\\n' \"$out\"; cat <<'EOF'\n"
                 + "ALTER TABLE `Monitor_Authenticate` ADD PRIMARY KEY (`ID`);\n"
                 + "ALTER TABLE `Monitor_Authenticate` ADD INDEX `LineNumber` (`LineNumber`);\n"
-                + "ALTER TABLE `Monitor_Authenticate` ADD UNIQUE INDEX `EMail_Address` (`EMail_Address`);\n"
+                + "ALTER TABLE `Monitor_Authenticate` ADD UNIQUE INDEX `EMail_Address` (`EMail_Address`, `LinePassword`);\n"
                 + "ALTER TABLE `Monitor_Authenticate` ADD CONSTRAINT `Monitor_self_fk` FOREIGN KEY (`ID`) REFERENCES `Monitor_Authenticate`(`ID`) ON UPDATE CASCADE;\n"
-                + "EOF\n;; esac\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + folder + "/mdb-schema").WaitForExit();
+                + "EOF\n;; *) printf '%s\\n' \"$out\" | sed '/^ ($/a [Picture] OLE (255),';; esac\n");
+            File.WriteAllText(Path.Combine(folder, "mdb-export"), "#!/bin/sh\nsleep " + pause + "\n/usr/bin/mdb-export \"$@\" | sed 's/^/0123456789ABCDEF00,/'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + folder + "/mdb-schema " + folder + "/mdb-export").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
             try
@@ -131,11 +133,12 @@ namespace MsAccessToMySQL.Tests
             WithKeys(() => Convert(ToConversion(Monitor()), "conv_full", "first 10 rows").Run());
             Assert.Equal("varchar(50)", Query("SELECT COLUMN_TYPE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full' AND COLUMN_NAME='EMail_Address'"));
             Assert.Equal("NO", Query("SELECT IS_NULLABLE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full' AND COLUMN_NAME='Graph_Day'"));
-            Assert.Equal(12L, Query("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full'"));
+            Assert.Equal(13L, Query("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA='conv_full'"));
             Assert.Equal("nobody@sunnyline.co.za", Query("SELECT EMail_Address FROM conv_full.monitor_authenticate"));
             Assert.Equal(new DateTime(2000, 6, 17, 20, 36, 24), Query("SELECT LastVisit FROM conv_full.monitor_authenticate"));
-            Assert.Equal("EMail_Address:0,LineNumber:1,PRIMARY:0", Query("SELECT GROUP_CONCAT(INDEX_NAME, ':', NON_UNIQUE ORDER BY INDEX_NAME) FROM information_schema.STATISTICS WHERE TABLE_SCHEMA='conv_full'"));
-            Assert.Equal("Monitor_self_fk", Query("SELECT CONSTRAINT_NAME FROM information_schema.REFERENTIAL_CONSTRAINTS WHERE CONSTRAINT_SCHEMA='conv_full'"));
+            Assert.Equal("0123456789ABCDEF00", Query("SELECT HEX(Picture) FROM conv_full.monitor_authenticate"));
+            Assert.Equal("EMail_Address:0:EMail_Address,EMail_Address:0:LinePassword,LineNumber:1:LineNumber,PRIMARY:0:ID", Query("SELECT GROUP_CONCAT(INDEX_NAME, ':', NON_UNIQUE, ':', COLUMN_NAME ORDER BY INDEX_NAME, SEQ_IN_INDEX) FROM information_schema.STATISTICS WHERE TABLE_SCHEMA='conv_full'"));
+            Assert.Equal("Monitor_self_fk CASCADE NO ACTION", Query("SELECT CONCAT(CONSTRAINT_NAME, ' ', UPDATE_RULE, ' ', DELETE_RULE) FROM information_schema.REFERENTIAL_CONSTRAINTS WHERE CONSTRAINT_SCHEMA='conv_full'"));
         }
 
         [Fact]
@@ -152,6 +155,45 @@ namespace MsAccessToMySQL.Tests
             WithKeys(() => Convert(ToConversion(Monitor(), skipIndexes: true), "conv_skip", "first 10 rows").Run());
             Assert.Equal(1L, Query("SELECT COUNT(*) FROM conv_skip.monitor_authenticate"));
             Assert.Equal(0L, Query("SELECT COUNT(*) FROM information_schema.STATISTICS WHERE TABLE_SCHEMA='conv_skip'"));
+        }
+
+        [Fact]
+        public void Stop_ends_the_conversion_without_rows_or_a_success_message()
+        {
+            UiScript ui = ToConversion(Monitor()).On<Manual_Process>(convert =>
+                {
+                    Get<TextBox>(convert, "destdb_name").Text = "conv_stop";
+                    Click(convert, "button1");
+                    Click(convert, "btnconvert");
+                })
+                .Message("first 10 rows")
+                .On<Manual_Process>(convert => Click(convert, "button5"), convert => Get<Button>(convert, "button5").Visible)
+                .Message("stop conversion", DialogResult.Yes)
+                .On<Manual_Process>(convert => { }, convert => Get<Button>(convert, "btnconvert").Enabled);
+            Query("DROP DATABASE IF EXISTS conv_stop");
+            WithKeys(() => ui.Run(), pause: 1);
+            Assert.DoesNotContain(ui.Messages, text => text.Contains("completed Successfully"));
+            Assert.Equal(0L, Query("SELECT COUNT(*) FROM conv_stop.monitor_authenticate"));
+        }
+
+        [Fact]
+        public void An_Access_file_gone_at_Convert_gives_its_error_and_no_success_message()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "gone.mdb");
+            File.Copy(Monitor(), file, true);
+            Query("DROP DATABASE IF EXISTS conv_gone");
+            UiScript ui = ToConversion(file).On<Manual_Process>(convert =>
+                {
+                    File.Delete(file);
+                    Get<TextBox>(convert, "destdb_name").Text = "conv_gone";
+                    Click(convert, "button1");
+                    Click(convert, "btnconvert");
+                })
+                .Message("first 10 rows")
+                .Message("Couldn't open database.")
+                .On<Manual_Process>(convert => { }, convert => Get<Button>(convert, "btnconvert").Enabled);
+            ui.Run(30);
+            Assert.DoesNotContain(ui.Messages, text => text.Contains("completed Successfully"));
         }
 
         [Fact]

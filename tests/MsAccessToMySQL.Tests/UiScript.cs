@@ -19,7 +19,6 @@ namespace MsAccessToMySQL.Tests
     {
         private readonly List<Tuple<Func<bool>, Action>> steps = new List<Tuple<Func<bool>, Action>>();
         public readonly List<string> Messages = new List<string>();
-        private Form current;
 
         public static T Get<T>(object owner, string field)
         {
@@ -34,18 +33,20 @@ namespace MsAccessToMySQL.Tests
         /// <summary>Once a window of type T is open (and ready), acts on it.</summary>
         public UiScript On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
+            T found = null;
             steps.Add(Tuple.Create<Func<bool>, Action>(
-                () => (current = Open().OfType<T>().LastOrDefault(f => ready == null || ready(f))) != null,
-                () => act((T)current)));
+                () => (found = Open().OfType<T>().LastOrDefault(f => ready == null || ready(f))) != null,
+                () => act(found)));
             return this;
         }
 
         /// <summary>Once a message box holding the text is open, answers it.</summary>
         public UiScript Message(string text, DialogResult answer = DialogResult.OK)
         {
+            Form box = null;
             steps.Add(Tuple.Create<Func<bool>, Action>(
-                () => (current = Open().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && Get<string>(f, "msgbox_text").Contains(text))) != null,
-                () => current.DialogResult = answer));
+                () => (box = Open().LastOrDefault(f => f.GetType().Name == "MessageBoxForm" && Get<string>(f, "msgbox_text").Contains(text))) != null,
+                () => box.DialogResult = answer));
             return this;
         }
 
