@@ -12,8 +12,8 @@ namespace MsAccessToMySQL
         public static string MsAccesss_database_name = string.Empty;
         public static string MsAccesss_database_name_extension = string.Empty;
         public static string mysqlport = "3306";
-        // Set to 1 by the thread that a please-wait dialog waits for; the dialog sets it back to 0.
-        public static volatile int plz_wait_properties;
+        // Set to 1 by the work that a please-wait dialog waits for; the dialog sets it back to 0.
+        public static int plz_wait_properties;
         public static int total_views;
         public static ArrayList NextFormsArrayList = new ArrayList();
         public static int message_value;
