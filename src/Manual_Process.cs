@@ -758,18 +758,18 @@ namespace MsAccessToMySQL
             progressBar2.Maximum = 0;
             count_rows = 0;
             MemoryManagement.FlushMemory();
-            string source__defination = "";
+            string source = "";
             if (connection_check.MsAccesss_database_name_extension == ".mdb")
             {
-                source__defination = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "';";
+                source = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "';";
             }
             else
             {
-                source__defination = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "';";
+                source = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "';";
             }
             label4.Text = "Be Patient while Calculating total Records....";
             OleDbConnection conn;
-            conn = new OleDbConnection(source__defination);
+            conn = new OleDbConnection(source);
             try
             {
                 conn.Open();
@@ -1339,58 +1339,58 @@ namespace MsAccessToMySQL
                 {
                     mysqluserpass = mysqluserpass.Replace("'", "''");
                 }
-                string Source_defination__view = "";
+                string source = "";
                 if (connection_check.MsAccesss_database_name_extension == ".mdb")
                 {
-                    Source_defination__view = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
+                    source = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
                 }
                 else
                 {
-                    Source_defination__view = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
+                    source = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
                 }
-                OleDbConnection Connection_tb_Property__defination_view = new OleDbConnection(Source_defination__view);
-                Connection_tb_Property__defination_view.Open();
-                MySqlConnection conn__defination_view = null;
-                conn__defination_view = new MySqlConnection(" server='" + mysqlserver + "'; database='" + destdb_name.Text.TrimEnd() + "'; uid='" + mysqluserid + "'; pwd='" + mysqluserpass + "';Port='" + connection_check.mysqlport + "';Connection LifeTime=0;Convert Zero Datetime=True; ");
-                conn__defination_view.Open();
-                List<string> tablesname_defination__view_table;
-                List<string> viewsname__defination__view;
-                tablesname_defination__view_table = new List<string>();
-                tablesname_defination__view_table.Clear();
-                viewsname__defination__view = new List<string>();
-                viewsname__defination__view.Clear();
+                OleDbConnection Connection_tb_Property = new OleDbConnection(source);
+                Connection_tb_Property.Open();
+                MySqlConnection conn = null;
+                conn = new MySqlConnection(" server='" + mysqlserver + "'; database='" + destdb_name.Text.TrimEnd() + "'; uid='" + mysqluserid + "'; pwd='" + mysqluserpass + "';Port='" + connection_check.mysqlport + "';Connection LifeTime=0;Convert Zero Datetime=True; ");
+                conn.Open();
+                List<string> tablesname;
+                List<string> viewsname;
+                tablesname = new List<string>();
+                tablesname.Clear();
+                viewsname = new List<string>();
+                viewsname.Clear();
                 for (int i = 0; i <= chktb.CheckedItems.Count - 1; i++)
                 {
-                    tablesname_defination__view_table.Add(chktb.CheckedItems[i].ToString());
-                    tablesname_defination__view_table = tablesname_defination__view_table.ConvertAll<string>(x => x.ToLower());
+                    tablesname.Add(chktb.CheckedItems[i].ToString());
+                    tablesname = tablesname.ConvertAll<string>(x => x.ToLower());
                 }
                 if (connection_check.total_views > 0)
                 {
                     for (int i = 0; i <= connection_check.total_views - 1; i++)
                     {
-                        viewsname__defination__view.Add(connection_check.NextFormsArrayList[i].ToString());
-                        viewsname__defination__view = viewsname__defination__view.ConvertAll<string>(x => x.ToLower());
+                        viewsname.Add(connection_check.NextFormsArrayList[i].ToString());
+                        viewsname = viewsname.ConvertAll<string>(x => x.ToLower());
                     }
                 }
-                int y1__defination_view__defination_view;
-                y1__defination_view__defination_view = tablesname_defination__view_table.Count;
-                int p1__defination_view__defination_view;
-                p1__defination_view__defination_view = tablesname_defination__view_table.Capacity;
-                int o1__defination_view__defination_view;
-                o1__defination_view__defination_view = p1__defination_view__defination_view;
-                int o3__defination_view__defination_view;
-                o3__defination_view__defination_view = viewsname__defination__view.Capacity;
-                int i1__defination_view__defination_view;
-                i1__defination_view__defination_view = 0;
-                i1__defination_view__defination_view = tablesname_defination__view_table.Capacity + viewsname__defination__view.Capacity;
-                for (int i = 0; i <= i1__defination_view__defination_view - 1; i++)
+                int y1;
+                y1 = tablesname.Count;
+                int p1;
+                p1 = tablesname.Capacity;
+                int o1;
+                o1 = p1;
+                int o3;
+                o3 = viewsname.Capacity;
+                int i1;
+                i1 = 0;
+                i1 = tablesname.Capacity + viewsname.Capacity;
+                for (int i = 0; i <= i1 - 1; i++)
                 {
                     try
                     {
-                        if (i == p1__defination_view__defination_view)
+                        if (i == p1)
                         {
-                            tablesname_defination__view_table.Insert(i, viewsname__defination__view[i - o1__defination_view__defination_view]);
-                            p1__defination_view__defination_view++;
+                            tablesname.Insert(i, viewsname[i - o1]);
+                            p1++;
                         }
                     }
                     catch
@@ -1398,15 +1398,15 @@ namespace MsAccessToMySQL
                     }
                 }
                 connection_check.total_views = 0;
-                o1__defination_view__defination_view = 0;
-                p1__defination_view__defination_view = 0;
-                viewsname__defination__view.Clear();
+                o1 = 0;
+                p1 = 0;
+                viewsname.Clear();
                 progressBar1.Minimum = 0;
-                progressBar1.Maximum = i1__defination_view__defination_view;
-                for (int i_skip_index = 0; i_skip_index <= i1__defination_view__defination_view - 1; i_skip_index++)
+                progressBar1.Maximum = i1;
+                for (int i_skip_index = 0; i_skip_index <= i1 - 1; i_skip_index++)
                 {
                     Skip_Cons_counter = 0;
-                    DataTable Mysql_Datatype__defination_view = new DataTable();
+                    DataTable Mysql_Datatype = new DataTable();
                     Application.DoEvents();
                     if (value_verify_stop == 2)
                     {
@@ -1439,26 +1439,26 @@ namespace MsAccessToMySQL
                         progressBar2.Show();
                         button4.Visible = true;
                         button5.Visible = true;
-                        Table_Count.Text = (i_skip_index + 1) + " of " + i1__defination_view__defination_view + " Table(s) are converted.";
+                        Table_Count.Text = (i_skip_index + 1) + " of " + i1 + " Table(s) are converted.";
                         progressBar1.Value = i_skip_index;
-                        OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname_defination__view_table[i_skip_index] + "]", Connection_tb_Property__defination_view);
+                        OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname[i_skip_index] + "]", Connection_tb_Property);
                         OleDbDataAdapter DT_Columns_defination = new OleDbDataAdapter(cmd_defination);
                         try
                         {
-                            DT_Columns_defination.FillSchema(Mysql_Datatype__defination_view, SchemaType.Mapped);
+                            DT_Columns_defination.FillSchema(Mysql_Datatype, SchemaType.Mapped);
                         }
                         catch
                         {
                             break;
                         }
-                        string Tablename_defination = tablesname_defination__view_table[i_skip_index].Replace("`", string.Empty);
+                        string Tablename_defination = tablesname[i_skip_index].Replace("`", string.Empty);
                         String MysqlPropery_defination_table = String.Empty;
                         MysqlPropery_defination_table = "Create Table  `" + Tablename_defination + "` (";
                         int y_skip_index;
-                        y_skip_index = Mysql_Datatype__defination_view.Columns.Count;
+                        y_skip_index = Mysql_Datatype.Columns.Count;
                         int J_Section2_skip_index;
                         J_Section2_skip_index = 0;
-                        foreach (DataColumn Columns__ in Mysql_Datatype__defination_view.Columns)
+                        foreach (DataColumn Columns__ in Mysql_Datatype.Columns)
                         {
                             while (J_Section2_skip_index < y_skip_index)
                             {
@@ -1550,13 +1550,13 @@ namespace MsAccessToMySQL
                         }
                         MysqlPropery_defination_table = MysqlPropery_defination_table.TrimEnd(new char[] { ',', '\n' }) ?? "";
                         MysqlPropery_defination_table = MysqlPropery_defination_table.TrimEnd(new char[] { ',' }) + ")";
-                        if (conn__defination_view.State == ConnectionState.Closed)
+                        if (conn.State == ConnectionState.Closed)
                         {
-                            conn__defination_view.Open();
+                            conn.Open();
 
                         }
-                        MySqlCommand Mysql_Columns_defination = new MySqlCommand(MysqlPropery_defination_table, conn__defination_view);
-                        lblProg.Text = tablesname_defination__view_table[i_skip_index].Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
+                        MySqlCommand Mysql_Columns_defination = new MySqlCommand(MysqlPropery_defination_table, conn);
+                        lblProg.Text = tablesname[i_skip_index].Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
                         try
                         {
                             Mysql_Columns_defination.ExecuteNonQuery();
@@ -1566,10 +1566,10 @@ namespace MsAccessToMySQL
                             {
                                 if (label8.Text != "true3")
                                 {
-                                    if (Mysql_Datatype__defination_view.PrimaryKey.Length > 0)
+                                    if (Mysql_Datatype.PrimaryKey.Length > 0)
                                     {
-                                        PrimaryKey = "Alter table `" + tablesname_defination__view_table[i_skip_index] + "` ADD PRIMARY KEY (";
-                                        foreach (DataColumn dc in Mysql_Datatype__defination_view.PrimaryKey)
+                                        PrimaryKey = "Alter table `" + tablesname[i_skip_index] + "` ADD PRIMARY KEY (";
+                                        foreach (DataColumn dc in Mysql_Datatype.PrimaryKey)
                                         {
                                             PrimaryKey = PrimaryKey + "`" + dc.ColumnName.TrimEnd() + "`,";
                                         }
@@ -1578,7 +1578,7 @@ namespace MsAccessToMySQL
                                     PrimaryKey += " ,";
                                 }
                                 PrimaryKey = PrimaryKey.TrimEnd(new char[] { ',' });
-                                MySqlCommand Mysql_Primarykey = new MySqlCommand(PrimaryKey, conn__defination_view);
+                                MySqlCommand Mysql_Primarykey = new MySqlCommand(PrimaryKey, conn);
                                 Mysql_Primarykey.ExecuteNonQuery();
                             }
                             catch
@@ -1592,9 +1592,9 @@ namespace MsAccessToMySQL
                                     string index = "";
                                     string index_name = "";
                                     string index_columns = "";
-                                    string[] restrict_Indexes = { null, null, null, null, tablesname_defination__view_table[i_skip_index] };
+                                    string[] restrict_Indexes = { null, null, null, null, tablesname[i_skip_index] };
                                     ArrayList idxValues = new ArrayList();
-                                    DataTable schema_index = Connection_tb_Property__defination_view.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, restrict_Indexes);
+                                    DataTable schema_index = Connection_tb_Property.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes, restrict_Indexes);
                                     MySqlCommand cmd_destination = new MySqlCommand();
                                     foreach (DataRow row in schema_index.Rows)
                                     {
@@ -1628,7 +1628,7 @@ namespace MsAccessToMySQL
                                             {
                                                 index += "CREATE INDEX `" + idxValues[1] + "`" + " ON " + "`" + idxValues[0].ToString().TrimEnd() + "`" + " (`" + index_columns + "`);";
                                             }
-                                            cmd_destination.Connection = conn__defination_view;
+                                            cmd_destination.Connection = conn;
                                             cmd_destination.CommandText = index;
                                             try
                                             {
@@ -1661,20 +1661,20 @@ namespace MsAccessToMySQL
                             {
                                 break;
                             }
-                            if (Connection_tb_Property__defination_view.State == ConnectionState.Closed)
+                            if (Connection_tb_Property.State == ConnectionState.Closed)
                             {
-                                Connection_tb_Property__defination_view.Open();
+                                Connection_tb_Property.Open();
                             }
-                            current_table_name = tablesname_defination__view_table[i_skip_index].ToString();
+                            current_table_name = tablesname[i_skip_index].ToString();
                             Application.DoEvents();
-                            if (i_skip_index < y1__defination_view__defination_view)
+                            if (i_skip_index < y1)
                             {
                                 try
                                 {
                                     label4.Text = "Be Patient while Calculating total Records....";
                                     OleDbCommand cmd_end_skip_index = new OleDbCommand();
-                                    cmd_end_skip_index.CommandText = "Select 1 from [" + tablesname_defination__view_table[i_skip_index] + "];";
-                                    cmd_end_skip_index.Connection = Connection_tb_Property__defination_view;
+                                    cmd_end_skip_index.CommandText = "Select 1 from [" + tablesname[i_skip_index] + "];";
+                                    cmd_end_skip_index.Connection = Connection_tb_Property;
                                     Application.DoEvents();
                                     OleDbDataReader reader_reader_skip_index = null;
                                     reader_reader_skip_index = cmd_end_skip_index.ExecuteReader();
@@ -1715,11 +1715,11 @@ namespace MsAccessToMySQL
                             progressBar2.Maximum = count_rows;
                             if (count_rows != 0)
                             {
-                                OleDbCommand cmd_data_skip_index = new OleDbCommand("select * from [" + tablesname_defination__view_table[i_skip_index] + "]", Connection_tb_Property__defination_view);
+                                OleDbCommand cmd_data_skip_index = new OleDbCommand("select * from [" + tablesname[i_skip_index] + "]", Connection_tb_Property);
                                 OleDbDataReader reader_data_skip_index = cmd_data_skip_index.ExecuteReader();
                                 Application.UseWaitCursor = false;
-                                int i_b_s__defination_view;
-                                i_b_s__defination_view = 0;
+                                int i_b_s;
+                                i_b_s = 0;
                                 while (reader_data_skip_index.Read())
                                 {
                                     System.Threading.Thread.Sleep(50);
@@ -1741,23 +1741,23 @@ namespace MsAccessToMySQL
                                     }
                                     try
                                     {
-                                        DataRow workRow_skip_index = Mysql_Datatype__defination_view.NewRow();
-                                        for (int iCol = 0; iCol < Mysql_Datatype__defination_view.Columns.Count; iCol++)
+                                        DataRow workRow_skip_index = Mysql_Datatype.NewRow();
+                                        for (int iCol = 0; iCol < Mysql_Datatype.Columns.Count; iCol++)
                                         {
                                             workRow_skip_index[iCol] = reader_data_skip_index.GetValue(iCol);
                                         }
-                                        Mysql_Datatype__defination_view.Rows.Add(workRow_skip_index);
+                                        Mysql_Datatype.Rows.Add(workRow_skip_index);
                                         workRow_skip_index = null;
-                                        PostProcessData(ref Mysql_Datatype__defination_view);
-                                        foreach (DataRow dt_row in Mysql_Datatype__defination_view.Rows)
+                                        PostProcessData(ref Mysql_Datatype);
+                                        foreach (DataRow dt_row in Mysql_Datatype.Rows)
                                         {
-                                            label4.Text = "Table row conversion in progress:" + i_b_s__defination_view + "/" + count_rows;
-                                            progressBar2.Value = i_b_s__defination_view;
-                                            string Tablename_skip_index = tablesname_defination__view_table[i_skip_index].Replace("`", string.Empty);
+                                            label4.Text = "Table row conversion in progress:" + i_b_s + "/" + count_rows;
+                                            progressBar2.Value = i_b_s;
+                                            string Tablename_skip_index = tablesname[i_skip_index].Replace("`", string.Empty);
                                             String Mysqlinsert = "Insert Into `" + Tablename_skip_index.TrimEnd() + "` Values (";
                                             Tablename_skip_index = "";
                                             string DataValue = string.Empty;
-                                            foreach (DataColumn Columns in Mysql_Datatype__defination_view.Columns)
+                                            foreach (DataColumn Columns in Mysql_Datatype.Columns)
                                             {
                                                 DataValue = dt_row[Columns].ToString();
                                                 DataValue = DataValue.TrimEnd();
@@ -1990,7 +1990,7 @@ namespace MsAccessToMySQL
                                             {
                                                 Mysqlinsert = Mysqlinsert.Replace("\\", "\\\\");
                                             }
-                                            MySqlCommand Insertclause = new MySqlCommand(Mysqlinsert, conn__defination_view);
+                                            MySqlCommand Insertclause = new MySqlCommand(Mysqlinsert, conn);
                                             try
                                             {
                                                 Insertclause.ExecuteNonQuery();
@@ -2008,13 +2008,13 @@ namespace MsAccessToMySQL
                                             Mysqlinsert = string.Empty;
                                             break;
                                         }
-                                        i_b_s__defination_view++;
-                                        Mysql_Datatype__defination_view.Rows.Clear();
+                                        i_b_s++;
+                                        Mysql_Datatype.Rows.Clear();
                                     }
                                     catch
                                     {
-                                        i_b_s__defination_view++;
-                                        Mysql_Datatype__defination_view.Rows.Clear();
+                                        i_b_s++;
+                                        Mysql_Datatype.Rows.Clear();
                                     }
                                     if (Receiver_lost_connection == "1042")
                                     {
@@ -2042,8 +2042,8 @@ namespace MsAccessToMySQL
                     catch (MySqlException)
                     {
                     }
-                    Mysql_Datatype__defination_view.Clear();
-                    Mysql_Datatype__defination_view.Dispose();
+                    Mysql_Datatype.Clear();
+                    Mysql_Datatype.Dispose();
                     MemoryManagement.FlushMemory();
                     if (Receiver_lost_connection == "1042")
                     {
@@ -2052,46 +2052,46 @@ namespace MsAccessToMySQL
                 }
                 try
                 {
-                    if (Connection_tb_Property__defination_view.State == ConnectionState.Open)
+                    if (Connection_tb_Property.State == ConnectionState.Open)
                     {
-                        Connection_tb_Property__defination_view.Close();
+                        Connection_tb_Property.Close();
                     }
-                    if (Connection_tb_Property__defination_view.State == ConnectionState.Closed)
+                    if (Connection_tb_Property.State == ConnectionState.Closed)
                     {
-                        Connection_tb_Property__defination_view.Open();
+                        Connection_tb_Property.Open();
                     }
-                    if (conn__defination_view.State == ConnectionState.Open)
+                    if (conn.State == ConnectionState.Open)
                     {
-                        conn__defination_view.Close();
+                        conn.Close();
                     }
-                    if (conn__defination_view.State == ConnectionState.Closed)
+                    if (conn.State == ConnectionState.Closed)
                     {
-                        conn__defination_view.Open();
+                        conn.Open();
                     }
                 }
                 catch
                 {
                 }
                 string Relationship_skip_index = String.Empty;
-                ArrayList ForeginKeys_relation_view_table = new ArrayList();
+                ArrayList ForeginKeys_relation = new ArrayList();
                 MySqlCommand conn_destination_skip_index = new MySqlCommand();
                 if (label8.Text != "true3")
                 {
                     try
                     {
-                        string[] Restrict_rela_striped = { null };
-                        DataTable schema_Forginkeys = Connection_tb_Property__defination_view.GetOleDbSchemaTable(OleDbSchemaGuid.Foreign_Keys, Restrict_rela_striped);
+                        string[] Restrict = { null };
+                        DataTable schema_Forginkeys = Connection_tb_Property.GetOleDbSchemaTable(OleDbSchemaGuid.Foreign_Keys, Restrict);
                         foreach (DataRow row in schema_Forginkeys.Rows)
                         {
-                            ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(2));
-                            ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(3));
-                            ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(8));
-                            ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(9));
-                            ForeginKeys_relation_view_table.Add(row.ItemArray.GetValue(16));
-                            Relationship_skip_index = "Alter table `" + ForeginKeys_relation_view_table[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation_view_table[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation_view_table[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation_view_table[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation_view_table[1].ToString().TrimEnd() + "`) ON DELETE " + row.ItemArray.GetValue(14) + " ON UPDATE " + row.ItemArray.GetValue(13) + ";";
+                            ForeginKeys_relation.Add(row.ItemArray.GetValue(2));
+                            ForeginKeys_relation.Add(row.ItemArray.GetValue(3));
+                            ForeginKeys_relation.Add(row.ItemArray.GetValue(8));
+                            ForeginKeys_relation.Add(row.ItemArray.GetValue(9));
+                            ForeginKeys_relation.Add(row.ItemArray.GetValue(16));
+                            Relationship_skip_index = "Alter table `" + ForeginKeys_relation[2].ToString().TrimEnd() + "` ADD CONSTRAINT `" + ForeginKeys_relation[4].ToString() + "`  FOREIGN KEY  (`" + ForeginKeys_relation[3].ToString().TrimEnd() + "`) REFERENCES `" + ForeginKeys_relation[0].ToString().TrimEnd() + "`(`" + ForeginKeys_relation[1].ToString().TrimEnd() + "`) ON DELETE " + row.ItemArray.GetValue(14) + " ON UPDATE " + row.ItemArray.GetValue(13) + ";";
                             try
                             {
-                                conn_destination_skip_index.Connection = conn__defination_view;
+                                conn_destination_skip_index.Connection = conn;
                                 conn_destination_skip_index.CommandText = "SET FOREIGN_KEY_CHECKS=0";
                                 try
                                 {
@@ -2102,17 +2102,17 @@ namespace MsAccessToMySQL
                                 }
                                 conn_destination_skip_index.CommandText = Relationship_skip_index;
                                 conn_destination_skip_index.ExecuteNonQuery();
-                                ForeginKeys_relation_view_table.Clear();
+                                ForeginKeys_relation.Clear();
                             }
                             catch
                             {
                                 Application.UseWaitCursor = false;
-                                ForeginKeys_relation_view_table.Clear();
+                                ForeginKeys_relation.Clear();
                             }
                             Relationship_skip_index = string.Empty;
-                            ForeginKeys_relation_view_table.Clear();
+                            ForeginKeys_relation.Clear();
                         }
-                        Restrict_rela_striped = null;
+                        Restrict = null;
                         schema_Forginkeys.Clear();
                     }
                     catch
@@ -2130,14 +2130,14 @@ namespace MsAccessToMySQL
                 lblProg.Text = "";
                 Table_Count.Text = "";
                 label4.Text = "";
-                tablesname_defination__view_table.Clear();
-                if (Connection_tb_Property__defination_view.State == ConnectionState.Open)
+                tablesname.Clear();
+                if (Connection_tb_Property.State == ConnectionState.Open)
                 {
-                    Connection_tb_Property__defination_view.Close();
+                    Connection_tb_Property.Close();
                 }
-                if (conn__defination_view.State == ConnectionState.Open)
+                if (conn.State == ConnectionState.Open)
                 {
-                    conn__defination_view.Close();
+                    conn.Close();
                 }
             }
             catch (MySql.Data.MySqlClient.MySqlException se)
