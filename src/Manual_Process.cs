@@ -773,28 +773,28 @@ namespace MsAccessToMySQL
             try
             {
                 conn.Open();
-                OleDbCommand cmd_schema2 = new OleDbCommand();
-                cmd_schema2.CommandText = "Select 1 from [" + current_table_name + "];";
-                cmd_schema2.Connection = conn;
+                OleDbCommand count_command = new OleDbCommand();
+                count_command.CommandText = "Select 1 from [" + current_table_name + "];";
+                count_command.Connection = conn;
                 Application.DoEvents();
-                OleDbDataReader reader_reader2 = null;
-                reader_reader2 = cmd_schema2.ExecuteReader();
-                if (reader_reader2.HasRows == true)
+                OleDbDataReader count_reader = null;
+                count_reader = count_command.ExecuteReader();
+                if (count_reader.HasRows == true)
                 {
-                    int hold = 0;
-                    while (reader_reader2.Read())
+                    int rows_counted = 0;
+                    while (count_reader.Read())
                     {
-                        hold++;
+                        rows_counted++;
                         Application.DoEvents();
                         if (value_verify_stop == 1)
                         {
                             break;
                         }
                     }
-                    count_rows = hold;
-                    hold = 0;
+                    count_rows = rows_counted;
+                    rows_counted = 0;
                 }
-                reader_reader2.Close();
+                count_reader.Close();
                 conn.Close();
                 current_table_name = "";
                 connection_check.plz_wait_properties = 1;
@@ -868,25 +868,21 @@ namespace MsAccessToMySQL
                         viewsname_Defination = viewsname_Defination.ConvertAll<string>(x => x.ToLower());
                     }
                 }
-                int y1__defination_view;
-                y1__defination_view = tablesname_Defination.Count;
-                int p1__defination_view;
-                p1__defination_view = tablesname_Defination.Capacity;
-                int o1__defination_view;
-                o1__defination_view = p1__defination_view;
-                int o3__defination_view;
-                o3__defination_view = viewsname_Defination.Capacity;
-                int i1__defination_view;
-                i1__defination_view = 0;
-                i1__defination_view = tablesname_Defination.Capacity + viewsname_Defination.Capacity;
-                for (int i = 0; i <= i1__defination_view - 1; i++)
+                int view_position;
+                view_position = tablesname_Defination.Capacity;
+                int views_start;
+                views_start = view_position;
+                int items_count;
+                items_count = 0;
+                items_count = tablesname_Defination.Capacity + viewsname_Defination.Capacity;
+                for (int i = 0; i <= items_count - 1; i++)
                 {
                     try
                     {
-                        if (i == p1__defination_view)
+                        if (i == view_position)
                         {
-                            tablesname_Defination.Insert(i, viewsname_Defination[i - o1__defination_view]);
-                            p1__defination_view++;
+                            tablesname_Defination.Insert(i, viewsname_Defination[i - views_start]);
+                            view_position++;
                         }
                     }
                     catch
@@ -894,17 +890,17 @@ namespace MsAccessToMySQL
                     }
                 }
                 connection_check.total_views = 0;
-                o1__defination_view = 0;
-                p1__defination_view = 0;
+                views_start = 0;
+                view_position = 0;
                 viewsname_Defination.Clear();
                 progressBar1.Minimum = 0;
-                progressBar1.Maximum = i1__defination_view;
+                progressBar1.Maximum = items_count;
                 values_tb = tablesname_Defination.Count;
                 if (values_tb != 1)
                 {
                     values_tb = values_tb / 2;
                 }
-                for (int i_Defination = 0; i_Defination <= i1__defination_view - 1; i_Defination++)
+                for (int i_Defination = 0; i_Defination <= items_count - 1; i_Defination++)
                 {
                     Defination_counter++;
                     if (Defination_counter > values_tb)
@@ -943,7 +939,7 @@ namespace MsAccessToMySQL
                         progressBar1.Visible = true;
                         progressBar1.Show();
                         button5.Visible = true;
-                        Table_Count.Text = (i_Defination + 1) + " of " + i1__defination_view + " Table(s) are converted.";
+                        Table_Count.Text = (i_Defination + 1) + " of " + items_count + " Table(s) are converted.";
                         progressBar1.Value = i_Defination;
                         OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname_Defination[i_Defination] + "]", Connection_tb_Property);
                         OleDbDataAdapter DT_Columns_defination = new OleDbDataAdapter(cmd_defination);
@@ -958,16 +954,16 @@ namespace MsAccessToMySQL
                         string Tablename_defination = tablesname_Defination[i_Defination].Replace("`", string.Empty);
                         String MysqlPropery_defination_table = String.Empty;
                         MysqlPropery_defination_table = "Create Table  `" + Tablename_defination + "` (";
-                        int y_Defination;
-                        y_Defination = Mysql_Datatype.Columns.Count;
-                        int J_Section2_defination;
-                        J_Section2_defination = 0;
-                        foreach (DataColumn Columns__ in Mysql_Datatype.Columns)
+                        int columns_count;
+                        columns_count = Mysql_Datatype.Columns.Count;
+                        int columns_done;
+                        columns_done = 0;
+                        foreach (DataColumn data_column in Mysql_Datatype.Columns)
                         {
-                            while (J_Section2_defination < y_Defination)
+                            while (columns_done < columns_count)
                             {
-                                string field_Name_defination = Columns__.ColumnName.TrimEnd();
-                                string data_type__defination = Columns__.DataType.Name.ToString().ToLower();
+                                string field_Name_defination = data_column.ColumnName.TrimEnd();
+                                string data_type__defination = data_column.DataType.Name.ToString().ToLower();
                                 try
                                 {
                                     if (field_Name_defination.Length > 64)
@@ -980,7 +976,7 @@ namespace MsAccessToMySQL
                                 }
                                 if (data_type__defination == "string")
                                 {
-                                    if (Columns__.MaxLength == 536870910)
+                                    if (data_column.MaxLength == 536870910)
                                     {
                                         data_type__defination = "longtext";
                                         MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "";
@@ -988,7 +984,7 @@ namespace MsAccessToMySQL
                                     else
                                     {
                                         data_type__defination = "varchar";
-                                        MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "(" + Columns__.MaxLength + ")";
+                                        MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "(" + data_column.MaxLength + ")";
                                     }
                                 }
                                 else if (data_type__defination == "decimal")
@@ -1032,12 +1028,12 @@ namespace MsAccessToMySQL
                                 }
                                 field_Name_defination = null;
                                 data_type__defination = null;
-                                if (Columns__.AllowDBNull == false)
+                                if (data_column.AllowDBNull == false)
                                 {
                                     MysqlPropery_defination_table += " Not Null ";
                                     MysqlPropery_defination_table += ",";
                                 }
-                                else if (Columns__.AllowDBNull == true)
+                                else if (data_column.AllowDBNull == true)
                                 {
                                     MysqlPropery_defination_table += " Null ";
 
@@ -1048,7 +1044,7 @@ namespace MsAccessToMySQL
                                     MysqlPropery_defination_table += " ,";
 
                                 }
-                                J_Section2_defination++;
+                                columns_done++;
                                 break;
                             }
                         }
@@ -1372,25 +1368,23 @@ namespace MsAccessToMySQL
                         viewsname = viewsname.ConvertAll<string>(x => x.ToLower());
                     }
                 }
-                int y1;
-                y1 = tablesname.Count;
-                int p1;
-                p1 = tablesname.Capacity;
-                int o1;
-                o1 = p1;
-                int o3;
-                o3 = viewsname.Capacity;
-                int i1;
-                i1 = 0;
-                i1 = tablesname.Capacity + viewsname.Capacity;
-                for (int i = 0; i <= i1 - 1; i++)
+                int tables_count;
+                tables_count = tablesname.Count;
+                int view_position;
+                view_position = tablesname.Capacity;
+                int views_start;
+                views_start = view_position;
+                int items_count;
+                items_count = 0;
+                items_count = tablesname.Capacity + viewsname.Capacity;
+                for (int i = 0; i <= items_count - 1; i++)
                 {
                     try
                     {
-                        if (i == p1)
+                        if (i == view_position)
                         {
-                            tablesname.Insert(i, viewsname[i - o1]);
-                            p1++;
+                            tablesname.Insert(i, viewsname[i - views_start]);
+                            view_position++;
                         }
                     }
                     catch
@@ -1398,12 +1392,12 @@ namespace MsAccessToMySQL
                     }
                 }
                 connection_check.total_views = 0;
-                o1 = 0;
-                p1 = 0;
+                views_start = 0;
+                view_position = 0;
                 viewsname.Clear();
                 progressBar1.Minimum = 0;
-                progressBar1.Maximum = i1;
-                for (int i_skip_index = 0; i_skip_index <= i1 - 1; i_skip_index++)
+                progressBar1.Maximum = items_count;
+                for (int i_skip_index = 0; i_skip_index <= items_count - 1; i_skip_index++)
                 {
                     Skip_Cons_counter = 0;
                     DataTable Mysql_Datatype = new DataTable();
@@ -1439,7 +1433,7 @@ namespace MsAccessToMySQL
                         progressBar2.Show();
                         button4.Visible = true;
                         button5.Visible = true;
-                        Table_Count.Text = (i_skip_index + 1) + " of " + i1 + " Table(s) are converted.";
+                        Table_Count.Text = (i_skip_index + 1) + " of " + items_count + " Table(s) are converted.";
                         progressBar1.Value = i_skip_index;
                         OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname[i_skip_index] + "]", Connection_tb_Property);
                         OleDbDataAdapter DT_Columns_defination = new OleDbDataAdapter(cmd_defination);
@@ -1454,16 +1448,16 @@ namespace MsAccessToMySQL
                         string Tablename_defination = tablesname[i_skip_index].Replace("`", string.Empty);
                         String MysqlPropery_defination_table = String.Empty;
                         MysqlPropery_defination_table = "Create Table  `" + Tablename_defination + "` (";
-                        int y_skip_index;
-                        y_skip_index = Mysql_Datatype.Columns.Count;
-                        int J_Section2_skip_index;
-                        J_Section2_skip_index = 0;
-                        foreach (DataColumn Columns__ in Mysql_Datatype.Columns)
+                        int columns_count;
+                        columns_count = Mysql_Datatype.Columns.Count;
+                        int columns_done;
+                        columns_done = 0;
+                        foreach (DataColumn data_column in Mysql_Datatype.Columns)
                         {
-                            while (J_Section2_skip_index < y_skip_index)
+                            while (columns_done < columns_count)
                             {
-                                string field_Name_defination = Columns__.ColumnName.TrimEnd();
-                                string data_type__defination = Columns__.DataType.Name.ToString().ToLower();
+                                string field_Name_defination = data_column.ColumnName.TrimEnd();
+                                string data_type__defination = data_column.DataType.Name.ToString().ToLower();
                                 try
                                 {
                                     if (field_Name_defination.Length > 64)
@@ -1476,7 +1470,7 @@ namespace MsAccessToMySQL
                                 }
                                 if (data_type__defination == "string")
                                 {
-                                    if (Columns__.MaxLength == 536870910)
+                                    if (data_column.MaxLength == 536870910)
                                     {
                                         data_type__defination = "longtext";
                                         MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "";
@@ -1484,7 +1478,7 @@ namespace MsAccessToMySQL
                                     else
                                     {
                                         data_type__defination = "varchar";
-                                        MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "(" + Columns__.MaxLength + ")";
+                                        MysqlPropery_defination_table = MysqlPropery_defination_table + " `" + field_Name_defination + "` " + data_type__defination + "(" + data_column.MaxLength + ")";
                                     }
                                 }
                                 else if (data_type__defination == "decimal")
@@ -1528,12 +1522,12 @@ namespace MsAccessToMySQL
                                 }
                                 field_Name_defination = null;
                                 data_type__defination = null;
-                                if (Columns__.AllowDBNull == false)
+                                if (data_column.AllowDBNull == false)
                                 {
                                     MysqlPropery_defination_table += " Not Null ";
                                     MysqlPropery_defination_table += ",";
                                 }
-                                else if (Columns__.AllowDBNull == true)
+                                else if (data_column.AllowDBNull == true)
                                 {
                                     MysqlPropery_defination_table += " Null ";
 
@@ -1544,7 +1538,7 @@ namespace MsAccessToMySQL
                                     MysqlPropery_defination_table += " ,";
 
                                 }
-                                J_Section2_skip_index++;
+                                columns_done++;
                                 break;
                             }
                         }
@@ -1667,35 +1661,35 @@ namespace MsAccessToMySQL
                             }
                             current_table_name = tablesname[i_skip_index].ToString();
                             Application.DoEvents();
-                            if (i_skip_index < y1)
+                            if (i_skip_index < tables_count)
                             {
                                 try
                                 {
                                     label4.Text = "Be Patient while Calculating total Records....";
-                                    OleDbCommand cmd_end_skip_index = new OleDbCommand();
-                                    cmd_end_skip_index.CommandText = "Select 1 from [" + tablesname[i_skip_index] + "];";
-                                    cmd_end_skip_index.Connection = Connection_tb_Property;
+                                    OleDbCommand count_command = new OleDbCommand();
+                                    count_command.CommandText = "Select 1 from [" + tablesname[i_skip_index] + "];";
+                                    count_command.Connection = Connection_tb_Property;
                                     Application.DoEvents();
-                                    OleDbDataReader reader_reader_skip_index = null;
-                                    reader_reader_skip_index = cmd_end_skip_index.ExecuteReader();
-                                    if (reader_reader_skip_index.HasRows == true)
+                                    OleDbDataReader count_reader = null;
+                                    count_reader = count_command.ExecuteReader();
+                                    if (count_reader.HasRows == true)
                                     {
                                         count_rows = 0;
-                                        int holdvalue_skip_index;
-                                        holdvalue_skip_index = 0;
-                                        while (reader_reader_skip_index.Read())
+                                        int rows_counted;
+                                        rows_counted = 0;
+                                        while (count_reader.Read())
                                         {
-                                            holdvalue_skip_index++;
+                                            rows_counted++;
                                             Application.DoEvents();
                                             if (value_verify_stop == 1)
                                             {
                                                 break;
                                             }
                                         }
-                                        count_rows = holdvalue_skip_index;
-                                        holdvalue_skip_index = 0;
+                                        count_rows = rows_counted;
+                                        rows_counted = 0;
                                     }
-                                    reader_reader_skip_index.Close();
+                                    count_reader.Close();
                                 }
                                 catch
                                 {
@@ -1718,8 +1712,8 @@ namespace MsAccessToMySQL
                                 OleDbCommand cmd_data_skip_index = new OleDbCommand("select * from [" + tablesname[i_skip_index] + "]", Connection_tb_Property);
                                 OleDbDataReader reader_data_skip_index = cmd_data_skip_index.ExecuteReader();
                                 Application.UseWaitCursor = false;
-                                int i_b_s;
-                                i_b_s = 0;
+                                int row_number;
+                                row_number = 0;
                                 while (reader_data_skip_index.Read())
                                 {
                                     System.Threading.Thread.Sleep(50);
@@ -1751,20 +1745,20 @@ namespace MsAccessToMySQL
                                         PostProcessData(ref Mysql_Datatype);
                                         foreach (DataRow dt_row in Mysql_Datatype.Rows)
                                         {
-                                            label4.Text = "Table row conversion in progress:" + i_b_s + "/" + count_rows;
-                                            progressBar2.Value = i_b_s;
+                                            label4.Text = "Table row conversion in progress:" + row_number + "/" + count_rows;
+                                            progressBar2.Value = row_number;
                                             string Tablename_skip_index = tablesname[i_skip_index].Replace("`", string.Empty);
                                             String Mysqlinsert = "Insert Into `" + Tablename_skip_index.TrimEnd() + "` Values (";
                                             Tablename_skip_index = "";
                                             string DataValue = string.Empty;
-                                            foreach (DataColumn Columns in Mysql_Datatype.Columns)
+                                            foreach (DataColumn data_column in Mysql_Datatype.Columns)
                                             {
-                                                DataValue = dt_row[Columns].ToString();
+                                                DataValue = dt_row[data_column].ToString();
                                                 DataValue = DataValue.TrimEnd();
                                                 DataValue = DataValue.Replace("'", "''");
-                                                if (Columns.DataType.Name == "String")
+                                                if (data_column.DataType.Name == "String")
                                                 {
-                                                    if (Columns.AllowDBNull == true)
+                                                    if (data_column.AllowDBNull == true)
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -1789,7 +1783,7 @@ namespace MsAccessToMySQL
                                                         }
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "Double")
+                                                else if (data_column.DataType.Name == "Double")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1801,7 +1795,7 @@ namespace MsAccessToMySQL
                                                         Mysqlinsert = Mysqlinsert + "  '" + DataValue + "' ,";
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "Decimal")
+                                                else if (data_column.DataType.Name == "Decimal")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1814,7 +1808,7 @@ namespace MsAccessToMySQL
                                                     }
                                                 }
 
-                                                else if (Columns.DataType.Name == "Object")
+                                                else if (data_column.DataType.Name == "Object")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1826,7 +1820,7 @@ namespace MsAccessToMySQL
                                                         Mysqlinsert = Mysqlinsert + " " + DataValue + ",";
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "DateTime" && DataValue.Contains("12:00:00"))
+                                                else if (data_column.DataType.Name == "DateTime" && DataValue.Contains("12:00:00"))
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1861,7 +1855,7 @@ namespace MsAccessToMySQL
                                                         }
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "DateTime")
+                                                else if (data_column.DataType.Name == "DateTime")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1895,7 +1889,7 @@ namespace MsAccessToMySQL
                                                         }
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "TimeSpan")
+                                                else if (data_column.DataType.Name == "TimeSpan")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1925,7 +1919,7 @@ namespace MsAccessToMySQL
                                                         }
                                                     }
                                                 }
-                                                else if (Columns.DataType.Name == "UInt64")
+                                                else if (data_column.DataType.Name == "UInt64")
                                                 {
                                                     if (DataValue == "")
                                                     {
@@ -1939,7 +1933,7 @@ namespace MsAccessToMySQL
                                                 }
                                                 else
                                                 {
-                                                    if (Columns.AllowDBNull == true)
+                                                    if (data_column.AllowDBNull == true)
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2008,12 +2002,12 @@ namespace MsAccessToMySQL
                                             Mysqlinsert = string.Empty;
                                             break;
                                         }
-                                        i_b_s++;
+                                        row_number++;
                                         Mysql_Datatype.Rows.Clear();
                                     }
                                     catch
                                     {
-                                        i_b_s++;
+                                        row_number++;
                                         Mysql_Datatype.Rows.Clear();
                                     }
                                     if (Receiver_lost_connection == "1042")
@@ -2247,21 +2241,20 @@ namespace MsAccessToMySQL
                             viewsname = viewsname.ConvertAll<string>(x => x.ToLower());
                         }
                     }
-                    int y1 = tablesname.Count;
-                    int p1 = tablesname.Capacity;
-                    int o1 = p1;
-                    int o3 = viewsname.Capacity;
-                    int i1;
-                    i1 = 0;
-                    i1 = tablesname.Capacity + viewsname.Capacity;
-                    for (int i = 0; i <= i1 - 1; i++)
+                    int tables_count = tablesname.Count;
+                    int view_position = tablesname.Capacity;
+                    int views_start = view_position;
+                    int items_count;
+                    items_count = 0;
+                    items_count = tablesname.Capacity + viewsname.Capacity;
+                    for (int i = 0; i <= items_count - 1; i++)
                     {
                         try
                         {
-                            if (i == p1)
+                            if (i == view_position)
                             {
-                                tablesname.Insert(i, viewsname[i - o1]);
-                                p1++;
+                                tablesname.Insert(i, viewsname[i - views_start]);
+                                view_position++;
                             }
                         }
                         catch
@@ -2269,12 +2262,12 @@ namespace MsAccessToMySQL
                         }
                     }
                     connection_check.total_views = 0;
-                    o1 = 0;
-                    p1 = 0;
+                    views_start = 0;
+                    view_position = 0;
                     viewsname.Clear();
                     progressBar1.Minimum = 0;
-                    progressBar1.Maximum = i1;
-                    for (int i = 0; i <= i1 - 1; i++)
+                    progressBar1.Maximum = items_count;
+                    for (int i = 0; i <= items_count - 1; i++)
                     {
                         Convert_DB_Counter = 0;
                         // DataTable to read schema of OLE DB table.
@@ -2311,7 +2304,7 @@ namespace MsAccessToMySQL
                             progressBar2.Show();
                             button4.Visible = true;
                             button5.Visible = true;
-                            Table_Count.Text = (i + 1) + " of " + i1 + " Table(s) are converted.";
+                            Table_Count.Text = (i + 1) + " of " + items_count + " Table(s) are converted.";
                             progressBar1.Value = i;
                             OleDbCommand cmd = new OleDbCommand("select * from [" + tablesname[i] + "]", Connection_tb_Property);
                             OleDbDataAdapter DT_Columns = new OleDbDataAdapter(cmd);
@@ -2325,16 +2318,16 @@ namespace MsAccessToMySQL
                             }
                             String MysqlPropery = String.Empty;
                             MysqlPropery = "Create Table  `" + tablesname[i].ToString().TrimEnd() + "` (";
-                            int y;
-                            y = Mysql_Datatype.Columns.Count;
-                            int J_Section2;
-                            J_Section2 = 0;
-                            foreach (DataColumn Columns__ in Mysql_Datatype.Columns)
+                            int columns_count;
+                            columns_count = Mysql_Datatype.Columns.Count;
+                            int columns_done;
+                            columns_done = 0;
+                            foreach (DataColumn data_column in Mysql_Datatype.Columns)
                             {
-                                while (J_Section2 < y)
+                                while (columns_done < columns_count)
                                 {
-                                    string field_Name = Columns__.ColumnName.TrimEnd();
-                                    string data_type = Columns__.DataType.Name.ToString().ToLower();
+                                    string field_Name = data_column.ColumnName.TrimEnd();
+                                    string data_type = data_column.DataType.Name.ToString().ToLower();
                                     try
                                     {
                                         if (field_Name.Length > 64)
@@ -2347,7 +2340,7 @@ namespace MsAccessToMySQL
                                     }
                                     if (data_type == "string")
                                     {
-                                        if (Columns__.MaxLength == 536870910)
+                                        if (data_column.MaxLength == 536870910)
                                         {
                                             data_type = "longtext";
                                             MysqlPropery = MysqlPropery + " `" + field_Name + "` " + data_type + "";
@@ -2355,7 +2348,7 @@ namespace MsAccessToMySQL
                                         else
                                         {
                                             data_type = "varchar";
-                                            MysqlPropery = MysqlPropery + " `" + field_Name + "` " + data_type + "(" + Columns__.MaxLength + ")";
+                                            MysqlPropery = MysqlPropery + " `" + field_Name + "` " + data_type + "(" + data_column.MaxLength + ")";
                                         }
                                     }
                                     else if (data_type == "decimal")
@@ -2399,12 +2392,12 @@ namespace MsAccessToMySQL
                                     }
                                     field_Name = null;
                                     data_type = null;
-                                    if (Columns__.AllowDBNull == false)
+                                    if (data_column.AllowDBNull == false)
                                     {
                                         MysqlPropery += " Not Null ";
                                         MysqlPropery += ",";
                                     }
-                                    else if (Columns__.AllowDBNull == true)
+                                    else if (data_column.AllowDBNull == true)
                                     {
                                         MysqlPropery += " Null ";
 
@@ -2415,7 +2408,7 @@ namespace MsAccessToMySQL
                                         MysqlPropery += " ,";
 
                                     }
-                                    J_Section2++;
+                                    columns_done++;
                                     break;
                                 }
                             }
@@ -2538,35 +2531,35 @@ namespace MsAccessToMySQL
                                 }
                                 current_table_name = tablesname[i].ToString();
                                 Application.DoEvents();
-                                if (i < y1)
+                                if (i < tables_count)
                                 {
                                     try
                                     {
                                         label4.Text = "Be Patient while Calculating total Records....";
-                                        OleDbCommand cmd_end = new OleDbCommand();
-                                        cmd_end.CommandText = "Select 1 from [" + tablesname[i] + "];";
-                                        cmd_end.Connection = Connection_tb_Property;
+                                        OleDbCommand count_command = new OleDbCommand();
+                                        count_command.CommandText = "Select 1 from [" + tablesname[i] + "];";
+                                        count_command.Connection = Connection_tb_Property;
                                         Application.DoEvents();
-                                        OleDbDataReader reader_reader = null;
-                                        reader_reader = cmd_end.ExecuteReader();
-                                        if (reader_reader.HasRows == true)
+                                        OleDbDataReader count_reader = null;
+                                        count_reader = count_command.ExecuteReader();
+                                        if (count_reader.HasRows == true)
                                         {
                                             count_rows = 0;
-                                            int holdvalue;
-                                            holdvalue = 0;
-                                            while (reader_reader.Read())
+                                            int rows_counted;
+                                            rows_counted = 0;
+                                            while (count_reader.Read())
                                             {
-                                                holdvalue++;
+                                                rows_counted++;
                                                 Application.DoEvents();
                                                 if (value_verify_stop == 1)
                                                 {
                                                     break;
                                                 }
                                             }
-                                            count_rows = holdvalue;
-                                            holdvalue = 0;
+                                            count_rows = rows_counted;
+                                            rows_counted = 0;
                                         }
-                                        reader_reader.Close();
+                                        count_reader.Close();
                                     }
                                     catch
                                     {
@@ -2589,8 +2582,8 @@ namespace MsAccessToMySQL
                                     OleDbCommand cmd_data = new OleDbCommand("select * from [" + tablesname[i] + "]", Connection_tb_Property);
                                     OleDbDataReader reader_data = cmd_data.ExecuteReader();
                                     Application.UseWaitCursor = false;
-                                    int i_b_s;
-                                    i_b_s = 0;
+                                    int row_number;
+                                    row_number = 0;
                                     while (reader_data.Read())
                                     {
                                         System.Threading.Thread.Sleep(50);
@@ -2623,19 +2616,19 @@ namespace MsAccessToMySQL
                                             PostProcessData(ref Mysql_Datatype);
                                             foreach (DataRow dt_row in Mysql_Datatype.Rows)
                                             {
-                                                label4.Text = "Table row conversion in progress:" + i_b_s + "/" + count_rows;
-                                                progressBar2.Value = i_b_s;
+                                                label4.Text = "Table row conversion in progress:" + row_number + "/" + count_rows;
+                                                progressBar2.Value = row_number;
                                                 string Tablename = tablesname[i].Replace("`", string.Empty);
                                                 String Mysqlinsert = "Insert Into `" + Tablename.TrimEnd() + "` Values (";
                                                 string DataValue = string.Empty;
-                                                foreach (DataColumn Columns in Mysql_Datatype.Columns)
+                                                foreach (DataColumn data_column in Mysql_Datatype.Columns)
                                                 {
-                                                    DataValue = dt_row[Columns].ToString();
+                                                    DataValue = dt_row[data_column].ToString();
                                                     DataValue = DataValue.TrimEnd();
                                                     DataValue = DataValue.Replace("'", "''");
-                                                    if (Columns.DataType.Name == "String")
+                                                    if (data_column.DataType.Name == "String")
                                                     {
-                                                        if (Columns.AllowDBNull == true)
+                                                        if (data_column.AllowDBNull == true)
                                                         {
                                                             if (DataValue == "")
                                                             {
@@ -2660,7 +2653,7 @@ namespace MsAccessToMySQL
                                                             }
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "Double")
+                                                    else if (data_column.DataType.Name == "Double")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2672,7 +2665,7 @@ namespace MsAccessToMySQL
                                                             Mysqlinsert = Mysqlinsert + "  '" + DataValue + "' ,";
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "Decimal")
+                                                    else if (data_column.DataType.Name == "Decimal")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2685,7 +2678,7 @@ namespace MsAccessToMySQL
                                                         }
                                                     }
 
-                                                    else if (Columns.DataType.Name == "Object")
+                                                    else if (data_column.DataType.Name == "Object")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2697,7 +2690,7 @@ namespace MsAccessToMySQL
                                                             Mysqlinsert = Mysqlinsert + " " + DataValue + ",";
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "DateTime" && DataValue.Contains("12:00:00"))
+                                                    else if (data_column.DataType.Name == "DateTime" && DataValue.Contains("12:00:00"))
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2732,7 +2725,7 @@ namespace MsAccessToMySQL
                                                             }
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "DateTime")
+                                                    else if (data_column.DataType.Name == "DateTime")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2765,7 +2758,7 @@ namespace MsAccessToMySQL
                                                             }
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "TimeSpan")
+                                                    else if (data_column.DataType.Name == "TimeSpan")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2795,7 +2788,7 @@ namespace MsAccessToMySQL
                                                             }
                                                         }
                                                     }
-                                                    else if (Columns.DataType.Name == "UInt64")
+                                                    else if (data_column.DataType.Name == "UInt64")
                                                     {
                                                         if (DataValue == "")
                                                         {
@@ -2809,7 +2802,7 @@ namespace MsAccessToMySQL
                                                     }
                                                     else
                                                     {
-                                                        if (Columns.AllowDBNull == true)
+                                                        if (data_column.AllowDBNull == true)
                                                         {
                                                             if (DataValue == "")
                                                             {
@@ -2877,12 +2870,12 @@ namespace MsAccessToMySQL
                                                 Mysqlinsert = string.Empty;
                                                 break;
                                             }
-                                            i_b_s++;
+                                            row_number++;
                                             Mysql_Datatype.Rows.Clear();
                                         }
                                         catch
                                         {
-                                            i_b_s++;
+                                            row_number++;
                                             Mysql_Datatype.Rows.Clear();
                                         }
                                         if (Receiver_lost_connection == "1042")
