@@ -44,9 +44,9 @@ namespace MsAccessToMySQL
         private void btnnext_Click(object sender, EventArgs e)
         {
             Manual_Process f3 = new Manual_Process();
-            f3.check1(chk_defination.Checked ? "true2" : "");
-            f3.check2(chk_skip_index.Checked ? "true3" : "");
-            f3.check4(chk_views.Checked ? "true4" : "");
+            f3.rule_defination(chk_defination.Checked ? "true2" : "");
+            f3.rule_skip_index(chk_skip_index.Checked ? "true3" : "");
+            f3.rule_views(chk_views.Checked ? "true4" : "");
             f3.mysqlvaluechecking(z.ToString());
             f3.mysqlserver(Mysql_servername);
             f3.mysqluserid(Mysql_username);

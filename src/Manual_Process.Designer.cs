@@ -27,8 +27,8 @@ namespace MsAccessToMySQL
             this.destdb_name = new System.Windows.Forms.TextBox();
             this.Contact = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
+            this.btnstop = new System.Windows.Forms.Button();
+            this.btnskip = new System.Windows.Forms.Button();
             this.Table_Count = new System.Windows.Forms.Label();
             this.progressBar2 = new System.Windows.Forms.ProgressBar();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
@@ -45,9 +45,9 @@ namespace MsAccessToMySQL
             this.Btn_Exit = new System.Windows.Forms.Button();
             this.btnhelp = new System.Windows.Forms.Button();
             this.LogoPanel = new System.Windows.Forms.Panel();
-            this.label8 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label6 = new System.Windows.Forms.Label();
+            this.lbl_rule_skip_index = new System.Windows.Forms.Label();
+            this.lbl_rule_defination = new System.Windows.Forms.Label();
+            this.lbl_rule_views = new System.Windows.Forms.Label();
             this.sqlpass = new System.Windows.Forms.Label();
             this.sqluser = new System.Windows.Forms.Label();
             this.sqlname = new System.Windows.Forms.Label();
@@ -85,8 +85,8 @@ namespace MsAccessToMySQL
             this.panel2.Controls.Add(this.groupBox1);
             this.panel2.Controls.Add(this.Contact);
             this.panel2.Controls.Add(this.pictureBox1);
-            this.panel2.Controls.Add(this.button5);
-            this.panel2.Controls.Add(this.button4);
+            this.panel2.Controls.Add(this.btnstop);
+            this.panel2.Controls.Add(this.btnskip);
             this.panel2.Controls.Add(this.Table_Count);
             this.panel2.Controls.Add(this.progressBar2);
             this.panel2.Controls.Add(this.progressBar1);
@@ -207,27 +207,27 @@ namespace MsAccessToMySQL
             this.pictureBox1.TabIndex = 36;
             this.pictureBox1.TabStop = false;
             // 
-            // button5
+            // btnstop
             // 
-            this.button5.Location = new System.Drawing.Point(727, 341);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(75, 25);
-            this.button5.TabIndex = 35;
-            this.button5.Text = "Stop";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Visible = false;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.btnstop.Location = new System.Drawing.Point(727, 341);
+            this.btnstop.Name = "btnstop";
+            this.btnstop.Size = new System.Drawing.Size(75, 25);
+            this.btnstop.TabIndex = 35;
+            this.btnstop.Text = "Stop";
+            this.btnstop.UseVisualStyleBackColor = true;
+            this.btnstop.Visible = false;
+            this.btnstop.Click += new System.EventHandler(this.btnstop_Click);
             // 
-            // button4
+            // btnskip
             // 
-            this.button4.Location = new System.Drawing.Point(727, 387);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(75, 25);
-            this.button4.TabIndex = 34;
-            this.button4.Text = "Skip";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Visible = false;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.btnskip.Location = new System.Drawing.Point(727, 387);
+            this.btnskip.Name = "btnskip";
+            this.btnskip.Size = new System.Drawing.Size(75, 25);
+            this.btnskip.TabIndex = 34;
+            this.btnskip.Text = "Skip";
+            this.btnskip.UseVisualStyleBackColor = true;
+            this.btnskip.Visible = false;
+            this.btnskip.Click += new System.EventHandler(this.btnskip_Click);
             // 
             // Table_Count
             // 
@@ -396,9 +396,9 @@ namespace MsAccessToMySQL
             this.LogoPanel.BackColor = System.Drawing.SystemColors.ControlDark;
             this.LogoPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("LogoPanel.BackgroundImage")));
             this.LogoPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.LogoPanel.Controls.Add(this.label8);
-            this.LogoPanel.Controls.Add(this.label7);
-            this.LogoPanel.Controls.Add(this.label6);
+            this.LogoPanel.Controls.Add(this.lbl_rule_skip_index);
+            this.LogoPanel.Controls.Add(this.lbl_rule_defination);
+            this.LogoPanel.Controls.Add(this.lbl_rule_views);
             this.LogoPanel.Controls.Add(this.sqlpass);
             this.LogoPanel.Controls.Add(this.sqluser);
             this.LogoPanel.Controls.Add(this.sqlname);
@@ -415,32 +415,32 @@ namespace MsAccessToMySQL
             this.LogoPanel.Size = new System.Drawing.Size(867, 102);
             this.LogoPanel.TabIndex = 0;
             // 
-            // label8
+            // lbl_rule_skip_index
             // 
-            this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(489, 73);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(0, 15);
-            this.label8.TabIndex = 34;
-            this.label8.Visible = false;
+            this.lbl_rule_skip_index.AutoSize = true;
+            this.lbl_rule_skip_index.Location = new System.Drawing.Point(489, 73);
+            this.lbl_rule_skip_index.Name = "lbl_rule_skip_index";
+            this.lbl_rule_skip_index.Size = new System.Drawing.Size(0, 15);
+            this.lbl_rule_skip_index.TabIndex = 34;
+            this.lbl_rule_skip_index.Visible = false;
             // 
-            // label7
+            // lbl_rule_defination
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(387, 73);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(0, 15);
-            this.label7.TabIndex = 33;
-            this.label7.Visible = false;
+            this.lbl_rule_defination.AutoSize = true;
+            this.lbl_rule_defination.Location = new System.Drawing.Point(387, 73);
+            this.lbl_rule_defination.Name = "lbl_rule_defination";
+            this.lbl_rule_defination.Size = new System.Drawing.Size(0, 15);
+            this.lbl_rule_defination.TabIndex = 33;
+            this.lbl_rule_defination.Visible = false;
             // 
-            // label6
+            // lbl_rule_views
             // 
-            this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(264, 72);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(0, 15);
-            this.label6.TabIndex = 32;
-            this.label6.Visible = false;
+            this.lbl_rule_views.AutoSize = true;
+            this.lbl_rule_views.Location = new System.Drawing.Point(264, 72);
+            this.lbl_rule_views.Name = "lbl_rule_views";
+            this.lbl_rule_views.Size = new System.Drawing.Size(0, 15);
+            this.lbl_rule_views.TabIndex = 32;
+            this.lbl_rule_views.Visible = false;
             // 
             // sqlpass
             // 
@@ -610,15 +610,15 @@ namespace MsAccessToMySQL
         private System.Windows.Forms.Label lblProg;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label lbl_rule_views;
         private System.Windows.Forms.ProgressBar progressBar2;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lbl_rule_skip_index;
+        private System.Windows.Forms.Label lbl_rule_defination;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label Table_Count;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button btnskip;
+        private System.Windows.Forms.Button btnstop;
         private System.Windows.Forms.Button Contact;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.GroupBox groupBox1;

@@ -21,17 +21,17 @@ namespace MsAccessToMySQL
         {
             InitializeComponent();
         }
-        public void check4(string view)
+        public void rule_views(string view)
         {
-            label6.Text = view;
+            lbl_rule_views.Text = view;
         }
-        public void check1(string Convert_defination)
+        public void rule_defination(string Convert_defination)
         {
-            label7.Text = Convert_defination;
+            lbl_rule_defination.Text = Convert_defination;
         }
-        public void check2(string Skip_index)
+        public void rule_skip_index(string Skip_index)
         {
-            label8.Text = Skip_index;
+            lbl_rule_skip_index.Text = Skip_index;
         }
         public void Window_Server(string name)
         {
@@ -163,7 +163,7 @@ namespace MsAccessToMySQL
             }
             if (chktb.CheckedItems.Count <= 0)
             {
-                if (label6.Text != "")
+                if (lbl_rule_views.Text != "")
                 {
                     DialogResult s1 = MessageBox.Show("You have not selected any tables for conversion. Only selected views will be converted. Do you want to continue?", @"message", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                     if (s1 == DialogResult.Yes)
@@ -206,7 +206,7 @@ namespace MsAccessToMySQL
                                 }
                                 else
                                 {
-                                    if (label7.Text == "true2")
+                                    if (lbl_rule_defination.Text == "true2")
                                     {
                                         DialogResult Convert_Defination = MessageBox.Show("As the part of demo version converts only selected half of the table definitions.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         if (Convert_Defination == DialogResult.OK)
@@ -247,7 +247,7 @@ namespace MsAccessToMySQL
             }
             else
             {
-                if (label6.Text != "")
+                if (lbl_rule_views.Text != "")
                 {
                     ArrayList views = new ArrayList();
                     DataTable views_Collections;
@@ -273,7 +273,7 @@ namespace MsAccessToMySQL
                         views_Collections.Dispose();
                         if (views.Count == 0)
                         {
-                            if (label7.Text == "true2")
+                            if (lbl_rule_defination.Text == "true2")
                             {
                                 DialogResult Convert_Defination = MessageBox.Show("As the part of demo version converts only selected half of the table definitions.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 if (Convert_Defination == DialogResult.OK)
@@ -294,7 +294,7 @@ namespace MsAccessToMySQL
                         }
                         else
                         {
-                            if (label7.Text == "true2")
+                            if (lbl_rule_defination.Text == "true2")
                             {
                                 DialogResult Convert_Defination = MessageBox.Show("As the part of demo version converts only selected half of the table definitions.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 if (Convert_Defination == DialogResult.OK)
@@ -324,7 +324,7 @@ namespace MsAccessToMySQL
                         {
                             objConn01.Close();
                         }
-                        if (label7.Text == "true2")
+                        if (lbl_rule_defination.Text == "true2")
                         {
                             DialogResult Convert_Defination = MessageBox.Show("As the part of demo version converts only selected half of the table definitions.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             if (Convert_Defination == DialogResult.OK)
@@ -344,7 +344,7 @@ namespace MsAccessToMySQL
                 }
                 else
                 {
-                    if (label7.Text == "true2")
+                    if (lbl_rule_defination.Text == "true2")
                     {
                         DialogResult Convert_Defination = MessageBox.Show("As the part of demo version converts only selected half of the table definitions.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (Convert_Defination == DialogResult.OK)
@@ -465,8 +465,8 @@ namespace MsAccessToMySQL
                     MessageBox.Show(se.Message);
 
                 }
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 progressBar1.Visible = false;
                 progressBar2.Visible = false;
                 groupBox1.Enabled = true;
@@ -484,8 +484,8 @@ namespace MsAccessToMySQL
                 Application.DoEvents();
                 Application.UseWaitCursor = false;
                 MessageBox.Show(ex.Message);
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 progressBar1.Visible = false;
                 progressBar2.Visible = false;
                 groupBox1.Enabled = true;
@@ -915,8 +915,8 @@ namespace MsAccessToMySQL
                     {
                         progressBar1.Visible = false;
                         progressBar2.Visible = false;
-                        button4.Visible = false;
-                        button5.Visible = false;
+                        btnskip.Visible = false;
+                        btnstop.Visible = false;
                         Table_Count.Visible = false;
                         lblProg.Visible = false;
                         label4.Visible = false;
@@ -927,8 +927,8 @@ namespace MsAccessToMySQL
                     {
                         progressBar1.Visible = false;
                         progressBar2.Visible = false;
-                        button4.Visible = false;
-                        button5.Visible = false;
+                        btnskip.Visible = false;
+                        btnstop.Visible = false;
                         Table_Count.Visible = false;
                         lblProg.Visible = false;
                         label4.Visible = false;
@@ -938,7 +938,7 @@ namespace MsAccessToMySQL
                     {
                         progressBar1.Visible = true;
                         progressBar1.Show();
-                        button5.Visible = true;
+                        btnstop.Visible = true;
                         Table_Count.Text = (i_Defination + 1) + " of " + items_count + " Table(s) are converted.";
                         progressBar1.Value = i_Defination;
                         OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname_Defination[i_Defination] + "]", Connection_tb_Property);
@@ -1064,7 +1064,7 @@ namespace MsAccessToMySQL
                             string PrimaryKey = String.Empty;
                             try
                             {
-                                if (label8.Text != "true3")
+                                if (lbl_rule_skip_index.Text != "true3")
                                 {
                                     if (Mysql_Datatype.PrimaryKey.Length > 0)
                                     {
@@ -1085,7 +1085,7 @@ namespace MsAccessToMySQL
                             {
                             }
                             PrimaryKey = String.Empty;
-                            if (label8.Text != "true3")
+                            if (lbl_rule_skip_index.Text != "true3")
                             {
                                 try
                                 {
@@ -1210,7 +1210,7 @@ namespace MsAccessToMySQL
                 {
                 }
                 string Relationship_defination_view_table = String.Empty;
-                if (label8.Text != "true3")
+                if (lbl_rule_skip_index.Text != "true3")
                 {
                     ArrayList ForeginKeys_relation_defination_view_table = new ArrayList();
                     MySqlCommand conn_destination_defination_view_table = new MySqlCommand();
@@ -1261,7 +1261,7 @@ namespace MsAccessToMySQL
                 progressBar1.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button5.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -1289,8 +1289,8 @@ namespace MsAccessToMySQL
                 progressBar2.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -1305,8 +1305,8 @@ namespace MsAccessToMySQL
                 progressBar2.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -1406,8 +1406,8 @@ namespace MsAccessToMySQL
                     {
                         progressBar1.Visible = false;
                         progressBar2.Visible = false;
-                        button4.Visible = false;
-                        button5.Visible = false;
+                        btnskip.Visible = false;
+                        btnstop.Visible = false;
                         Table_Count.Visible = false;
                         lblProg.Visible = false;
                         label4.Visible = false;
@@ -1418,8 +1418,8 @@ namespace MsAccessToMySQL
                     {
                         progressBar1.Visible = false;
                         progressBar2.Visible = false;
-                        button4.Visible = false;
-                        button5.Visible = false;
+                        btnskip.Visible = false;
+                        btnstop.Visible = false;
                         Table_Count.Visible = false;
                         lblProg.Visible = false;
                         label4.Visible = false;
@@ -1431,8 +1431,8 @@ namespace MsAccessToMySQL
                         progressBar2.Visible = true;
                         progressBar1.Show();
                         progressBar2.Show();
-                        button4.Visible = true;
-                        button5.Visible = true;
+                        btnskip.Visible = true;
+                        btnstop.Visible = true;
                         Table_Count.Text = (i_skip_index + 1) + " of " + items_count + " Table(s) are converted.";
                         progressBar1.Value = i_skip_index;
                         OleDbCommand cmd_defination = new OleDbCommand("select * from [" + tablesname[i_skip_index] + "]", Connection_tb_Property);
@@ -1558,7 +1558,7 @@ namespace MsAccessToMySQL
                             string PrimaryKey = String.Empty;
                             try
                             {
-                                if (label8.Text != "true3")
+                                if (lbl_rule_skip_index.Text != "true3")
                                 {
                                     if (Mysql_Datatype.PrimaryKey.Length > 0)
                                     {
@@ -1579,7 +1579,7 @@ namespace MsAccessToMySQL
                             {
                             }
                             PrimaryKey = String.Empty;
-                            if (label8.Text != "true3")
+                            if (lbl_rule_skip_index.Text != "true3")
                             {
                                 try
                                 {
@@ -2069,7 +2069,7 @@ namespace MsAccessToMySQL
                 string Relationship_skip_index = String.Empty;
                 ArrayList ForeginKeys_relation = new ArrayList();
                 MySqlCommand conn_destination_skip_index = new MySqlCommand();
-                if (label8.Text != "true3")
+                if (lbl_rule_skip_index.Text != "true3")
                 {
                     try
                     {
@@ -2118,8 +2118,8 @@ namespace MsAccessToMySQL
                 progressBar2.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -2147,8 +2147,8 @@ namespace MsAccessToMySQL
                 progressBar2.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -2163,8 +2163,8 @@ namespace MsAccessToMySQL
                 progressBar2.Hide();
                 Back_btn.Enabled = true;
                 btnconvert.Enabled = true;
-                button4.Visible = false;
-                button5.Visible = false;
+                btnskip.Visible = false;
+                btnstop.Visible = false;
                 value_verify_stop = 0;
                 lblProg.Text = "";
                 Table_Count.Text = "";
@@ -2181,11 +2181,11 @@ namespace MsAccessToMySQL
             groupBox2.Enabled = false;
             btnconvert.Enabled = false;
             Back_btn.Enabled = false;
-            if (label7.Text == "true2")
+            if (lbl_rule_defination.Text == "true2")
             {
                 defination_only();
             }
-            else if (label8.Text == "true3")
+            else if (lbl_rule_skip_index.Text == "true3")
             {
                 skip_index();
             }
@@ -2277,8 +2277,8 @@ namespace MsAccessToMySQL
                         {
                             progressBar1.Visible = false;
                             progressBar2.Visible = false;
-                            button4.Visible = false;
-                            button5.Visible = false;
+                            btnskip.Visible = false;
+                            btnstop.Visible = false;
                             Table_Count.Visible = false;
                             lblProg.Visible = false;
                             label4.Visible = false;
@@ -2289,8 +2289,8 @@ namespace MsAccessToMySQL
                         {
                             progressBar1.Visible = false;
                             progressBar2.Visible = false;
-                            button4.Visible = false;
-                            button5.Visible = false;
+                            btnskip.Visible = false;
+                            btnstop.Visible = false;
                             Table_Count.Visible = false;
                             lblProg.Visible = false;
                             label4.Visible = false;
@@ -2302,8 +2302,8 @@ namespace MsAccessToMySQL
                             progressBar2.Visible = true;
                             progressBar1.Show();
                             progressBar2.Show();
-                            button4.Visible = true;
-                            button5.Visible = true;
+                            btnskip.Visible = true;
+                            btnstop.Visible = true;
                             Table_Count.Text = (i + 1) + " of " + items_count + " Table(s) are converted.";
                             progressBar1.Value = i;
                             OleDbCommand cmd = new OleDbCommand("select * from [" + tablesname[i] + "]", Connection_tb_Property);
@@ -2428,7 +2428,7 @@ namespace MsAccessToMySQL
                                 string PrimaryKey = String.Empty;
                                 try
                                 {
-                                    if (label8.Text != "true3")
+                                    if (lbl_rule_skip_index.Text != "true3")
                                     {
                                         if (Mysql_Datatype.PrimaryKey.Length > 0)
                                         {
@@ -2449,7 +2449,7 @@ namespace MsAccessToMySQL
                                 {
                                 }
                                 PrimaryKey = String.Empty;
-                                if (label8.Text != "true3")
+                                if (lbl_rule_skip_index.Text != "true3")
                                 {
                                     try
                                     {
@@ -2935,7 +2935,7 @@ namespace MsAccessToMySQL
                     {
                     }
                     string Relationship = String.Empty;
-                    if (label8.Text != "true3")
+                    if (lbl_rule_skip_index.Text != "true3")
                     {
                         ArrayList ForeginKeys_relation = new ArrayList();
                         MySqlCommand connection_destination = new MySqlCommand();
@@ -2987,8 +2987,8 @@ namespace MsAccessToMySQL
                     progressBar2.Hide();
                     Back_btn.Enabled = true;
                     btnconvert.Enabled = true;
-                    button4.Visible = false;
-                    button5.Visible = false;
+                    btnskip.Visible = false;
+                    btnstop.Visible = false;
                     value_verify_stop = 0;
                     lblProg.Text = "";
                     Table_Count.Text = "";
@@ -3016,8 +3016,8 @@ namespace MsAccessToMySQL
                     progressBar2.Hide();
                     Back_btn.Enabled = true;
                     btnconvert.Enabled = true;
-                    button4.Visible = false;
-                    button5.Visible = false;
+                    btnskip.Visible = false;
+                    btnstop.Visible = false;
                     value_verify_stop = 0;
                     lblProg.Text = "";
                     Table_Count.Text = "";
@@ -3032,8 +3032,8 @@ namespace MsAccessToMySQL
                     progressBar2.Hide();
                     Back_btn.Enabled = true;
                     btnconvert.Enabled = true;
-                    button4.Visible = false;
-                    button5.Visible = false;
+                    btnskip.Visible = false;
+                    btnstop.Visible = false;
                     value_verify_stop = 0;
                     lblProg.Text = "";
                     Table_Count.Text = "";
@@ -3151,7 +3151,7 @@ namespace MsAccessToMySQL
             {
             }
         }
-        private void button4_Click(object sender, EventArgs e)
+        private void btnskip_Click(object sender, EventArgs e)
         {
             values_verify = 1;
             Application.DoEvents();
@@ -3169,7 +3169,7 @@ namespace MsAccessToMySQL
             stop = 1;
             Application.DoEvents();
         }
-        private void button5_Click(object sender, EventArgs e)
+        private void btnstop_Click(object sender, EventArgs e)
         {
             stop_Process();
         }

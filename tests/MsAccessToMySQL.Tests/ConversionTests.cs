@@ -167,7 +167,7 @@ namespace MsAccessToMySQL.Tests
                     Click(convert, "btnconvert");
                 })
                 .Message("first 10 rows")
-                .On<Manual_Process>(convert => Click(convert, "button5"), convert => Get<Button>(convert, "button5").Visible)
+                .On<Manual_Process>(convert => Click(convert, "btnstop"), convert => Get<Button>(convert, "btnstop").Visible)
                 .Message("stop conversion", DialogResult.Yes)
                 .On<Manual_Process>(convert => { }, convert => Get<Button>(convert, "btnconvert").Enabled);
             Query("DROP DATABASE IF EXISTS conv_stop");
