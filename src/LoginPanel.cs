@@ -148,7 +148,7 @@ namespace MsAccessToMySQL
                 // connection string wraps them in single quotes.
                 string filepath_ = txt_filepath.Text.Replace("'", "''");
                 string access_db_pass = txt_msaccess_pass.Text.Replace("'", "''");
-                string OdbcConnectionString = "";
+                string AccessConnectionString = "";
                 
 
                 // The provider follows the extension saved by the browse handler: .mdb uses Jet
@@ -156,14 +156,14 @@ namespace MsAccessToMySQL
                 // ACE 12.0.
                 if (connection_check.MsAccesss_database_name_extension == ".mdb")
                 {
-                    OdbcConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0 ;Data Source='" + filepath_ + "';Jet OLEDB:Database Password='" + access_db_pass + "';";
+                    AccessConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0 ;Data Source='" + filepath_ + "';Jet OLEDB:Database Password='" + access_db_pass + "';";
                 }
                 else
                 {
-                    OdbcConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + filepath_ + "';Jet OLEDB:Database Password='" + access_db_pass + "';";
+                    AccessConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + filepath_ + "';Jet OLEDB:Database Password='" + access_db_pass + "';";
                 }
                 
-                OleDbConnection accessconnection = new OleDbConnection(OdbcConnectionString);
+                OleDbConnection accessconnection = new OleDbConnection(AccessConnectionString);
                 accessconnection.Open();
                 accessconnection.Close();
 

@@ -566,7 +566,7 @@ namespace MsAccessToMySQL
             this.Tag = "0";
             this.Text = "ELTETIX Database Converter -  MS Access to MySQL(Demo)";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Manual_Process_FormClosing);
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.Manual_Process_Load);
             this.Shown += new System.EventHandler(this.Manual_Process_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Manual_Process_KeyDown);
             this.Contentpanel.ResumeLayout(false);

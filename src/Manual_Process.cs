@@ -94,24 +94,24 @@ namespace MsAccessToMySQL
             try
             {
                 destdb_name.Text = connection_check.MsAccesss_database_name;
-                DataTable schema2 = new DataTable();
-                OleDbConnection MyConn3 = new OleDbConnection();
+                DataTable tables_schema = new DataTable();
+                OleDbConnection objConn = new OleDbConnection();
                 if (connection_check.MsAccesss_database_name_extension == ".mdb")
                 {
-                    MyConn3.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
+                    objConn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
                 }
                 else
                 {
-                    MyConn3.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
+                    objConn.ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source='" + connection_check.MsAccesss_db + "';Jet OLEDB:Database Password='" + connection_check.MsAccesss_db_pass + "'";
                 }
-                MyConn3.Open();
-                schema2 = MyConn3.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                for (int i = 0; i < schema2.Rows.Count; i++)
+                objConn.Open();
+                tables_schema = objConn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                for (int i = 0; i < tables_schema.Rows.Count; i++)
                 {
-                    chktb.Items.Add(schema2.Rows[i][2].ToString());
+                    chktb.Items.Add(tables_schema.Rows[i][2].ToString());
                 }
                 tbcount.Text = chktb.Items.Count.ToString();
-                MyConn3.Close();
+                objConn.Close();
                 connection_check.plz_wait_properties = 1;
             }
             catch (Exception ex)
@@ -120,7 +120,7 @@ namespace MsAccessToMySQL
                 connection_check.plz_wait_properties = 1;
             }
         }
-        private void Form2_Load(object sender, EventArgs e)
+        private void Manual_Process_Load(object sender, EventArgs e)
         {
         }
         private void btnconvert_Click(object sender, EventArgs e)
@@ -864,7 +864,7 @@ namespace MsAccessToMySQL
                 {
                     for (int i = 0; i <= connection_check.total_views - 1; i++)
                     {
-                        viewsname_Defination.Add(connection_check.NextFormsArrayList[i].ToString());
+                        viewsname_Defination.Add(connection_check.selected_views[i].ToString());
                         viewsname_Defination = viewsname_Defination.ConvertAll<string>(x => x.ToLower());
                     }
                 }
@@ -1364,7 +1364,7 @@ namespace MsAccessToMySQL
                 {
                     for (int i = 0; i <= connection_check.total_views - 1; i++)
                     {
-                        viewsname.Add(connection_check.NextFormsArrayList[i].ToString());
+                        viewsname.Add(connection_check.selected_views[i].ToString());
                         viewsname = viewsname.ConvertAll<string>(x => x.ToLower());
                     }
                 }
@@ -2237,7 +2237,7 @@ namespace MsAccessToMySQL
                     {
                         for (int i = 0; i <= connection_check.total_views - 1; i++)
                         {
-                            viewsname.Add(connection_check.NextFormsArrayList[i].ToString());
+                            viewsname.Add(connection_check.selected_views[i].ToString());
                             viewsname = viewsname.ConvertAll<string>(x => x.ToLower());
                         }
                     }
@@ -3203,8 +3203,8 @@ namespace MsAccessToMySQL
         {
             try
             {
-                Thread createdb = new Thread(contact_us);
-                createdb.Start();
+                Thread dialog_thread = new Thread(contact_us);
+                dialog_thread.Start();
             }
             catch
             {
@@ -3277,8 +3277,8 @@ namespace MsAccessToMySQL
         {
             try
             {
-                Thread createdb = new Thread(Buy_Now);
-                createdb.Start();
+                Thread dialog_thread = new Thread(Buy_Now);
+                dialog_thread.Start();
             }
             catch
             {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace MsAccessToMySQL
 {
     /// <summary>
-    /// Lists the Access file's views; the chosen ones go to connection_check.NextFormsArrayList.
+    /// Lists the Access file's views; the chosen ones go to connection_check.selected_views.
     /// </summary>
     public partial class Views_selection : Form
     {
@@ -18,7 +18,7 @@ namespace MsAccessToMySQL
         public Views_selection()
         {
             InitializeComponent();
-            connection_check.NextFormsArrayList.Clear();
+            connection_check.selected_views.Clear();
             connection_check.total_views = 0;
             string accessconnection = "";
             if (connection_check.MsAccesss_database_name_extension == ".mdb")
@@ -43,9 +43,9 @@ namespace MsAccessToMySQL
         {
             foreach (object view in chkviews.CheckedItems)
             {
-                connection_check.NextFormsArrayList.Add(view.ToString());
+                connection_check.selected_views.Add(view.ToString());
             }
-            connection_check.total_views = connection_check.NextFormsArrayList.Count;
+            connection_check.total_views = connection_check.selected_views.Count;
             this.Close();
         }
 

@@ -15,7 +15,7 @@ namespace MsAccessToMySQL
         // Set to 1 by the work that a please-wait dialog waits for; the dialog sets it back to 0.
         public static int plz_wait_properties;
         public static int total_views;
-        public static ArrayList NextFormsArrayList = new ArrayList();
+        public static ArrayList selected_views = new ArrayList();
         public static int message_value;
         public static int st_properties;
     }
