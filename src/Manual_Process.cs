@@ -43,7 +43,7 @@ namespace MsAccessToMySQL
         }
         public void sqlcheck(string value)
         {
-            sqlvalue.Text = value.ToString();
+            sqlvalue.Text = value;
         }
         public void sqlServer(string name)
         {
@@ -71,7 +71,7 @@ namespace MsAccessToMySQL
         }
         public void mysqlvaluechecking(string valuecheck)
         {
-            Mysql_auth.Text = valuecheck.ToString();
+            Mysql_auth.Text = valuecheck;
         }
         string MySQLversion_full = String.Empty;
         string msg;
@@ -125,7 +125,6 @@ namespace MsAccessToMySQL
         }
         private void btnconvert_Click(object sender, EventArgs e)
         {
-            destdb_name.Text = destdb_name.Text;
             validate();
         }
         public void validate()
@@ -963,7 +962,7 @@ namespace MsAccessToMySQL
                             while (columns_done < columns_count)
                             {
                                 string field_Name_defination = data_column.ColumnName.TrimEnd();
-                                string data_type__defination = data_column.DataType.Name.ToString().ToLower();
+                                string data_type__defination = data_column.DataType.Name.ToLower();
                                 try
                                 {
                                     if (field_Name_defination.Length > 64)
@@ -1457,7 +1456,7 @@ namespace MsAccessToMySQL
                             while (columns_done < columns_count)
                             {
                                 string field_Name_defination = data_column.ColumnName.TrimEnd();
-                                string data_type__defination = data_column.DataType.Name.ToString().ToLower();
+                                string data_type__defination = data_column.DataType.Name.ToLower();
                                 try
                                 {
                                     if (field_Name_defination.Length > 64)
@@ -1659,7 +1658,7 @@ namespace MsAccessToMySQL
                             {
                                 Connection_tb_Property.Open();
                             }
-                            current_table_name = tablesname[i_skip_index].ToString();
+                            current_table_name = tablesname[i_skip_index];
                             Application.DoEvents();
                             if (i_skip_index < tables_count)
                             {
@@ -1910,10 +1909,10 @@ namespace MsAccessToMySQL
                                                         {
                                                             Application.UseWaitCursor = false;
                                                             string[] DataTimeValues = DataValue.Split(':');
-                                                            string data1stValue = DataTimeValues[0].ToString();
+                                                            string data1stValue = DataTimeValues[0];
                                                             if (data1stValue.Contains("."))
                                                             {
-                                                                DataValue = "00:" + DataTimeValues[1].ToString() + ":" + DataTimeValues[2].ToString();
+                                                                DataValue = "00:" + DataTimeValues[1] + ":" + DataTimeValues[2];
                                                                 Mysqlinsert = Mysqlinsert + " '" + DataValue + "' ,";
                                                             }
                                                         }
@@ -2317,7 +2316,7 @@ namespace MsAccessToMySQL
                                 break;
                             }
                             String MysqlPropery = String.Empty;
-                            MysqlPropery = "Create Table  `" + tablesname[i].ToString().TrimEnd() + "` (";
+                            MysqlPropery = "Create Table  `" + tablesname[i].TrimEnd() + "` (";
                             int columns_count;
                             columns_count = Mysql_Datatype.Columns.Count;
                             int columns_done;
@@ -2327,7 +2326,7 @@ namespace MsAccessToMySQL
                                 while (columns_done < columns_count)
                                 {
                                     string field_Name = data_column.ColumnName.TrimEnd();
-                                    string data_type = data_column.DataType.Name.ToString().ToLower();
+                                    string data_type = data_column.DataType.Name.ToLower();
                                     try
                                     {
                                         if (field_Name.Length > 64)
@@ -2529,7 +2528,7 @@ namespace MsAccessToMySQL
                                 {
                                     Connection_tb_Property.Open();
                                 }
-                                current_table_name = tablesname[i].ToString();
+                                current_table_name = tablesname[i];
                                 Application.DoEvents();
                                 if (i < tables_count)
                                 {
@@ -2779,10 +2778,10 @@ namespace MsAccessToMySQL
                                                             {
                                                                 Application.UseWaitCursor = false;
                                                                 string[] DataTimeValues = DataValue.Split(':');
-                                                                string data1stValue = DataTimeValues[0].ToString();
+                                                                string data1stValue = DataTimeValues[0];
                                                                 if (data1stValue.Contains("."))
                                                                 {
-                                                                    DataValue = "00:" + DataTimeValues[1].ToString() + ":" + DataTimeValues[2].ToString();
+                                                                    DataValue = "00:" + DataTimeValues[1] + ":" + DataTimeValues[2];
                                                                     Mysqlinsert = Mysqlinsert + " '" + DataValue + "' ,";
                                                                 }
                                                             }
